@@ -1,0 +1,74 @@
+using System;
+using System.Text;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Voice_Net_windows.ts3_classes;
+
+namespace Voice_Net_windows.app_classes
+{
+    internal class command_client
+    {
+        public static TcpClient clientSocket = new TcpClient();
+        private NetworkStream serverStream = default(NetworkStream);
+
+        public static void start_client()
+        {
+            try
+            {
+                string tmp_ip_address = global_data.online_ip_address_public;
+
+                int tmp_port = global_data.command_port_public;
+
+                clientSocket.Connect(tmp_ip_address, tmp_port);
+            }
+            catch
+            {
+                MessageBox.Show("Online Verbindung kann nicht hergestellt werden!");
+            }
+        }
+
+        public static void send_data()
+        {
+            NetworkStream serverStream = clientSocket.GetStream();
+
+            byte[] outStream = System.Text.Encoding.ASCII.GetBytes(global_data.online_server_command_cache_outcomming_public[0] + "<|!|>");
+            serverStream.Write(outStream, 0, outStream.Length);
+            serverStream.Flush();
+            
+            // Outcomming-Cache leeren
+            functions.clear_outcomming_cache();
+        }
+
+        public static void get_data()
+        {
+            NetworkStream serverStream = clientSocket.GetStream();
+
+            byte[] inStream = new byte[100000];
+            serverStream.Read(inStream, 0, clientSocket.ReceiveBufferSize);
+            string returndata = System.Text.Encoding.ASCII.GetString(inStream);
+            returndata = returndata.Substring(0, returndata.IndexOf("<|!|>"));
+            
+            // Inkomming Server Befehle
+            functions.execute_command_from_server( returndata );
+
+            if (returndata != "")
+            {
+                global_data.command_and_event_log_public = global_data.command_and_event_log_public + returndata + "\n";
+            }
+
+        }
+
+        public static void close_client()
+        {
+            try
+            {
+                clientSocket.Close();
+            }
+            catch
+            {
+                MessageBox.Show("Online Verbindung kann nicht getrennt werden!");
+            }
+        }
+    } // class: command_client
+
+}

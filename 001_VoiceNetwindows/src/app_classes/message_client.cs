@@ -1,0 +1,82 @@
+/*
+ * Keeps one static TcpClient for the message server, which start_client connects using the address
+ * and message port from global_data. send_data and get_data then use that same connection, and
+ * close_client ends it.
+ */
+using System;
+using System.Text;
+using System.Net.Sockets;
+using System.Windows.Forms;
+
+namespace Voice_Net_windows.app_classes
+{
+    class message_client 
+    {
+        public static TcpClient clientSocket = new System.Net.Sockets.TcpClient();
+        NetworkStream serverStream = default(NetworkStream);
+
+        public static void start_client()
+        {
+            try
+            {
+                string online_ip_address = global_data.online_ip_address_public;
+                int command_port = global_data.message_port_public;
+
+                clientSocket.Connect(online_ip_address, command_port);
+            }
+            catch
+            {
+                MessageBox.Show("Online Verbindung kann nicht hergestellt werden!");
+            }
+        }
+
+        public static void send_data()
+        {
+            NetworkStream serverStream = clientSocket.GetStream();
+
+            byte[] outStream;
+            
+            // Each message is framed by the <|!|> marker and ASCII-encoded, so characters outside
+            // ASCII are sent as '?'.
+            outStream = System.Text.Encoding.ASCII.GetBytes(global_data.online_server_message_cache_outcomming_public[0] + "<|!|>");
+            serverStream.Write(outStream, 0, outStream.Length);
+            serverStream.Flush();
+
+            functions.clear_message_outcomming_cache();
+        }
+
+        public static void get_data()
+        {
+            NetworkStream serverStream = clientSocket.GetStream();
+
+            byte[] inStream = new byte[100000];
+            serverStream.Read(inStream, 0, (int)clientSocket.ReceiveBufferSize);
+            string returndata = System.Text.Encoding.ASCII.GetString(inStream);
+
+            // Keeps only the text before the first marker, which also cuts off the unused zero
+            // bytes left in the 100000-byte buffer.
+            returndata = returndata.Substring(0, returndata.IndexOf("<|!|>"));
+
+            // Every message, even an empty one, is passed to execute_message_from_server, but only
+            // non-empty messages are added to the log.
+            functions.execute_message_from_server(returndata);
+
+            if (returndata != "")
+            {
+                global_data.command_and_event_log_public = global_data.command_and_event_log_public + returndata + "\n";
+            }
+        }
+
+        public static void close_client()
+        {
+            try
+            {
+                clientSocket.Close();
+            }
+            catch
+            {
+                MessageBox.Show("Online Verbindung kann nicht getrennt werden!");
+            }
+        }
+    }
+}

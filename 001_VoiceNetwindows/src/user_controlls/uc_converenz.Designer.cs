@@ -1,0 +1,286 @@
+namespace Voice_Net_windows.user_controlls
+{
+    partial class uc_converenz
+    {
+        /// <summary>
+        /// Erforderliche Designervariable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Verwendete Ressourcen bereinigen.
+        /// </summary>
+        /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Vom Komponenten-Designer generierter Code
+
+        /// <summary>
+        /// Erforderliche Methode für die Designerunterstützung.
+        /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(uc_converenz));
+            this.btn_converenz = new System.Windows.Forms.Button();
+            this.btn_favorite = new System.Windows.Forms.Button();
+            this.btn_contacts = new System.Windows.Forms.Button();
+            this.btn_protokoll = new System.Windows.Forms.Button();
+            this.btn_dial = new System.Windows.Forms.Button();
+            this.listBox_target_numbers = new System.Windows.Forms.ListBox();
+            this.button_call = new System.Windows.Forms.Button();
+            this.button_deleate_entry = new System.Windows.Forms.Button();
+            this.button_add_contact = new System.Windows.Forms.Button();
+            this.label_connection_info = new System.Windows.Forms.Label();
+            this.pb_logo = new System.Windows.Forms.PictureBox();
+            this.timer_refresh_converenf = new System.Windows.Forms.Timer(this.components);
+            this.clb_contacts = new System.Windows.Forms.CheckedListBox();
+            this.label_contacts_titel = new System.Windows.Forms.Label();
+            this.rtb_new_number = new System.Windows.Forms.RichTextBox();
+            this.label_new_number_titel = new System.Windows.Forms.Label();
+            this.timer_event = new System.Windows.Forms.Timer(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.pb_logo)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btn_converenz
+            // 
+            this.btn_converenz.BackColor = System.Drawing.Color.Transparent;
+            this.btn_converenz.BackgroundImage = global::Voice_Net_windows.Properties.Resources.mail_symbohl;
+            this.btn_converenz.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btn_converenz.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btn_converenz.Location = new System.Drawing.Point(247, 444);
+            this.btn_converenz.Name = "btn_converenz";
+            this.btn_converenz.Size = new System.Drawing.Size(59, 54);
+            this.btn_converenz.TabIndex = 33;
+            this.btn_converenz.UseVisualStyleBackColor = false;
+            this.btn_converenz.Click += new System.EventHandler(this.btn_converenz_Click);
+            // 
+            // btn_favorite
+            // 
+            this.btn_favorite.BackColor = System.Drawing.Color.Transparent;
+            this.btn_favorite.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btn_favorite.BackgroundImage")));
+            this.btn_favorite.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btn_favorite.Location = new System.Drawing.Point(187, 444);
+            this.btn_favorite.Name = "btn_favorite";
+            this.btn_favorite.Size = new System.Drawing.Size(54, 54);
+            this.btn_favorite.TabIndex = 32;
+            this.btn_favorite.UseVisualStyleBackColor = false;
+            this.btn_favorite.Click += new System.EventHandler(this.btn_favorite_Click);
+            // 
+            // btn_contacts
+            // 
+            this.btn_contacts.BackColor = System.Drawing.Color.Transparent;
+            this.btn_contacts.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btn_contacts.BackgroundImage")));
+            this.btn_contacts.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btn_contacts.Location = new System.Drawing.Point(124, 444);
+            this.btn_contacts.Name = "btn_contacts";
+            this.btn_contacts.Size = new System.Drawing.Size(57, 54);
+            this.btn_contacts.TabIndex = 31;
+            this.btn_contacts.UseVisualStyleBackColor = false;
+            this.btn_contacts.Click += new System.EventHandler(this.btn_contacts_Click);
+            // 
+            // btn_protokoll
+            // 
+            this.btn_protokoll.BackColor = System.Drawing.Color.Transparent;
+            this.btn_protokoll.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btn_protokoll.BackgroundImage")));
+            this.btn_protokoll.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btn_protokoll.Location = new System.Drawing.Point(68, 444);
+            this.btn_protokoll.Name = "btn_protokoll";
+            this.btn_protokoll.Size = new System.Drawing.Size(50, 54);
+            this.btn_protokoll.TabIndex = 30;
+            this.btn_protokoll.UseVisualStyleBackColor = false;
+            this.btn_protokoll.Click += new System.EventHandler(this.btn_protokoll_Click);
+            // 
+            // btn_dial
+            // 
+            this.btn_dial.BackColor = System.Drawing.Color.Transparent;
+            this.btn_dial.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btn_dial.BackgroundImage")));
+            this.btn_dial.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btn_dial.Location = new System.Drawing.Point(9, 444);
+            this.btn_dial.Name = "btn_dial";
+            this.btn_dial.Size = new System.Drawing.Size(53, 54);
+            this.btn_dial.TabIndex = 29;
+            this.btn_dial.UseVisualStyleBackColor = false;
+            this.btn_dial.Click += new System.EventHandler(this.btn_dial_Click);
+            // 
+            // listBox_target_numbers
+            // 
+            this.listBox_target_numbers.BackColor = System.Drawing.Color.DimGray;
+            this.listBox_target_numbers.ForeColor = System.Drawing.Color.White;
+            this.listBox_target_numbers.FormattingEnabled = true;
+            this.listBox_target_numbers.Location = new System.Drawing.Point(8, 104);
+            this.listBox_target_numbers.Name = "listBox_target_numbers";
+            this.listBox_target_numbers.Size = new System.Drawing.Size(297, 82);
+            this.listBox_target_numbers.TabIndex = 46;
+            // 
+            // button_call
+            // 
+            this.button_call.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button_call.BackgroundImage")));
+            this.button_call.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.button_call.Location = new System.Drawing.Point(109, 386);
+            this.button_call.Name = "button_call";
+            this.button_call.Size = new System.Drawing.Size(92, 42);
+            this.button_call.TabIndex = 45;
+            this.button_call.UseVisualStyleBackColor = true;
+            this.button_call.Click += new System.EventHandler(this.button_call_Click);
+            // 
+            // button_deleate_entry
+            // 
+            this.button_deleate_entry.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button_deleate_entry.BackgroundImage")));
+            this.button_deleate_entry.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.button_deleate_entry.Location = new System.Drawing.Point(210, 386);
+            this.button_deleate_entry.Name = "button_deleate_entry";
+            this.button_deleate_entry.Size = new System.Drawing.Size(95, 42);
+            this.button_deleate_entry.TabIndex = 44;
+            this.button_deleate_entry.UseVisualStyleBackColor = true;
+            this.button_deleate_entry.Click += new System.EventHandler(this.button_deleate_entry_Click);
+            // 
+            // button_add_contact
+            // 
+            this.button_add_contact.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button_add_contact.BackgroundImage")));
+            this.button_add_contact.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.button_add_contact.Location = new System.Drawing.Point(8, 386);
+            this.button_add_contact.Name = "button_add_contact";
+            this.button_add_contact.Size = new System.Drawing.Size(92, 42);
+            this.button_add_contact.TabIndex = 43;
+            this.button_add_contact.UseVisualStyleBackColor = true;
+            this.button_add_contact.Click += new System.EventHandler(this.button_add_contact_Click);
+            // 
+            // label_connection_info
+            // 
+            this.label_connection_info.AutoSize = true;
+            this.label_connection_info.BackColor = System.Drawing.Color.Transparent;
+            this.label_connection_info.Font = new System.Drawing.Font("Arial Narrow", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label_connection_info.ForeColor = System.Drawing.Color.White;
+            this.label_connection_info.Location = new System.Drawing.Point(54, 79);
+            this.label_connection_info.Name = "label_connection_info";
+            this.label_connection_info.Size = new System.Drawing.Size(165, 15);
+            this.label_connection_info.TabIndex = 42;
+            this.label_connection_info.Text = "CONNECTED TO SERVER 127.0.0.1";
+            // 
+            // pb_logo
+            // 
+            this.pb_logo.BackColor = System.Drawing.Color.Transparent;
+            this.pb_logo.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pb_logo.BackgroundImage")));
+            this.pb_logo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.pb_logo.Location = new System.Drawing.Point(3, 0);
+            this.pb_logo.Name = "pb_logo";
+            this.pb_logo.Size = new System.Drawing.Size(306, 112);
+            this.pb_logo.TabIndex = 41;
+            this.pb_logo.TabStop = false;
+            // 
+            // timer_refresh_converenf
+            // 
+            this.timer_refresh_converenf.Enabled = true;
+            this.timer_refresh_converenf.Tick += new System.EventHandler(this.timer_refresh_converenf_Tick);
+            // 
+            // clb_contacts
+            // 
+            this.clb_contacts.BackColor = System.Drawing.Color.DimGray;
+            this.clb_contacts.ForeColor = System.Drawing.Color.White;
+            this.clb_contacts.FormattingEnabled = true;
+            this.clb_contacts.Location = new System.Drawing.Point(9, 286);
+            this.clb_contacts.Name = "clb_contacts";
+            this.clb_contacts.Size = new System.Drawing.Size(296, 94);
+            this.clb_contacts.TabIndex = 47;
+            // 
+            // label_contacts_titel
+            // 
+            this.label_contacts_titel.AutoSize = true;
+            this.label_contacts_titel.BackColor = System.Drawing.Color.Transparent;
+            this.label_contacts_titel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label_contacts_titel.ForeColor = System.Drawing.Color.White;
+            this.label_contacts_titel.Location = new System.Drawing.Point(6, 270);
+            this.label_contacts_titel.Name = "label_contacts_titel";
+            this.label_contacts_titel.Size = new System.Drawing.Size(61, 13);
+            this.label_contacts_titel.TabIndex = 48;
+            this.label_contacts_titel.Text = "Contacts:";
+            // 
+            // rtb_new_number
+            // 
+            this.rtb_new_number.BackColor = System.Drawing.Color.DimGray;
+            this.rtb_new_number.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rtb_new_number.ForeColor = System.Drawing.Color.White;
+            this.rtb_new_number.Location = new System.Drawing.Point(9, 210);
+            this.rtb_new_number.Name = "rtb_new_number";
+            this.rtb_new_number.Size = new System.Drawing.Size(296, 46);
+            this.rtb_new_number.TabIndex = 49;
+            this.rtb_new_number.Text = "123456";
+            // 
+            // label_new_number_titel
+            // 
+            this.label_new_number_titel.AutoSize = true;
+            this.label_new_number_titel.BackColor = System.Drawing.Color.Transparent;
+            this.label_new_number_titel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label_new_number_titel.ForeColor = System.Drawing.Color.White;
+            this.label_new_number_titel.Location = new System.Drawing.Point(6, 194);
+            this.label_new_number_titel.Name = "label_new_number_titel";
+            this.label_new_number_titel.Size = new System.Drawing.Size(97, 13);
+            this.label_new_number_titel.TabIndex = 50;
+            this.label_new_number_titel.Text = "Adding Number:";
+            // 
+            // timer_event
+            // 
+            this.timer_event.Enabled = true;
+            this.timer_event.Tick += new System.EventHandler(this.timer_event_Tick);
+            // 
+            // uc_converenz
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.Controls.Add(this.label_new_number_titel);
+            this.Controls.Add(this.rtb_new_number);
+            this.Controls.Add(this.label_contacts_titel);
+            this.Controls.Add(this.clb_contacts);
+            this.Controls.Add(this.listBox_target_numbers);
+            this.Controls.Add(this.button_call);
+            this.Controls.Add(this.button_deleate_entry);
+            this.Controls.Add(this.button_add_contact);
+            this.Controls.Add(this.label_connection_info);
+            this.Controls.Add(this.pb_logo);
+            this.Controls.Add(this.btn_converenz);
+            this.Controls.Add(this.btn_favorite);
+            this.Controls.Add(this.btn_contacts);
+            this.Controls.Add(this.btn_protokoll);
+            this.Controls.Add(this.btn_dial);
+            this.DoubleBuffered = true;
+            this.Name = "uc_converenz";
+            this.Size = new System.Drawing.Size(312, 514);
+            ((System.ComponentModel.ISupportInitialize)(this.pb_logo)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Button btn_converenz;
+        private System.Windows.Forms.Button btn_favorite;
+        private System.Windows.Forms.Button btn_contacts;
+        private System.Windows.Forms.Button btn_protokoll;
+        private System.Windows.Forms.Button btn_dial;
+        private System.Windows.Forms.ListBox listBox_target_numbers;
+        private System.Windows.Forms.Button button_call;
+        private System.Windows.Forms.Button button_deleate_entry;
+        private System.Windows.Forms.Button button_add_contact;
+        private System.Windows.Forms.Label label_connection_info;
+        private System.Windows.Forms.PictureBox pb_logo;
+        private System.Windows.Forms.Timer timer_refresh_converenf;
+        private System.Windows.Forms.CheckedListBox clb_contacts;
+        private System.Windows.Forms.Label label_contacts_titel;
+        private System.Windows.Forms.RichTextBox rtb_new_number;
+        private System.Windows.Forms.Label label_new_number_titel;
+        private System.Windows.Forms.Timer timer_event;
+    }
+}
