@@ -12,7 +12,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Voice_Net_windows.app_classes;
 using Voice_Net_windows.ts3_classes;
-using Voice_Net_windows.ts3_modal;
 using Voice_Net_windows.Properties;
 
 namespace Voice_Net_windows.user_controlls
