@@ -20,6 +20,8 @@ namespace Voice_Net_windows.app_classes
 
                 int tmp_port = global_data.login_port_public;
 
+                // get_data closes the socket after each answer, so every login attempt needs a new one.
+                clientSocket = new TcpClient();
                 clientSocket.Connect(tmp_ip_address, tmp_port);
             }
             catch
@@ -44,7 +46,7 @@ namespace Voice_Net_windows.app_classes
             NetworkStream serverStream = clientSocket.GetStream();
 
             byte[] inStream = new byte[100000];
-            serverStream.Read(inStream, 0, clientSocket.ReceiveBufferSize);
+            serverStream.Read(inStream, 0, inStream.Length);
             string returndata = System.Text.Encoding.ASCII.GetString(inStream);
             string result = "";
 

@@ -44,7 +44,7 @@ namespace Voice_Net_windows.app_classes
             NetworkStream serverStream = clientSocket.GetStream();
 
             byte[] inStream = new byte[100000];
-            serverStream.Read(inStream, 0, clientSocket.ReceiveBufferSize);
+            serverStream.Read(inStream, 0, inStream.Length);
             string returndata = System.Text.Encoding.ASCII.GetString(inStream);
             returndata = returndata.Substring(0, returndata.IndexOf("<|!|>"));
             

@@ -669,6 +669,42 @@ namespace Voice_Net_windows.app_classes
             mciSendString(strCommand, null, 0, IntPtr.Zero);
         }
 
+        //**** start calling beep ****
+        public static void start_beeb_sound()
+        {
+            // Same steps as start_call_sound under its own alias, so beep and ring never close
+            // each other.
+            string strCommand = "close BeebFile";
+            mciSendString(strCommand, null, 0, IntPtr.Zero);
+
+            strCommand = "open \".\\sounds\\vn_beep.mp3\" type MPEGVideo alias BeebFile";
+            mciSendString(strCommand, null, 0, IntPtr.Zero);
+
+            strCommand = "play BeebFile from 0 REPEAT";
+            mciSendString(strCommand, null, 0, IntPtr.Zero);
+        }
+
+        //**** end calling beep ****
+        public static void end_beeb_sound()
+        {
+            string strCommand = "close BeebFile";
+            mciSendString(strCommand, null, 0, IntPtr.Zero);
+        }
+
+        //**** play message sound ****
+        public static void play_message_sound()
+        {
+            // Played once, without REPEAT.
+            string strCommand = "close MessageFile";
+            mciSendString(strCommand, null, 0, IntPtr.Zero);
+
+            strCommand = "open \".\\sounds\\vn_message_sound_01.mp3\" type MPEGVideo alias MessageFile";
+            mciSendString(strCommand, null, 0, IntPtr.Zero);
+
+            strCommand = "play MessageFile from 0";
+            mciSendString(strCommand, null, 0, IntPtr.Zero);
+        }
+
         //**** laod contacts ****
         public static void load_user_contacts()
         {
@@ -776,8 +812,8 @@ namespace Voice_Net_windows.app_classes
         //**** save message into arhiv ****
         public static void save_message(string target_num, string text, bool selftext)
         {
-            // The archive folder is created on the first save, and get_all_message_communication
-            // relies on it existing.
+            // The archive folder is created on the first save; get_all_message_communication lists
+            // its files.
             if (System.IO.Directory.Exists(".\\SMS_ARCHIV") == false)
             {
                 System.IO.Directory.CreateDirectory(".\\SMS_ARCHIV");
@@ -820,7 +856,7 @@ namespace Voice_Net_windows.app_classes
         //**** build archiv file path inside the archiv folder ****
         private static string get_archiv_file_path(string target_num)
         {
-            // GetFullPath resolves against the current directory, and the trailing backslash gives
+            // GetFullPath resolves against the current directory, and the trailing separator gives
             // a folder prefix to compare against.
             string archiv_dir = System.IO.Path.GetFullPath(".\\SMS_ARCHIV\\");
             // Combining and then resolving folds segments such as "..". A rooted number replaces
@@ -831,7 +867,7 @@ namespace Voice_Net_windows.app_classes
             // For example, "..\\x" resolves outside and "a\\b" resolves into a subfolder, so both
             // are rejected. GetFullPath itself throws on characters that are invalid in paths.
             if (!file_path.StartsWith(archiv_dir, StringComparison.OrdinalIgnoreCase) ||
-                !string.Equals(System.IO.Path.GetDirectoryName(file_path) + "\\", archiv_dir, StringComparison.OrdinalIgnoreCase))
+                !string.Equals(System.IO.Path.GetDirectoryName(file_path) + System.IO.Path.DirectorySeparatorChar, archiv_dir, StringComparison.OrdinalIgnoreCase))
             {
                 throw new ArgumentException("Invalid message number.", "target_num");
             }
@@ -876,13 +912,13 @@ namespace Voice_Net_windows.app_classes
             // The pseudo entry always comes first, so the list is never empty.
             output.Add("-New Message-");
 
-            // GetFiles throws if the archive folder has not yet been created by save_message.
+            // Until save_message has created the archive folder there are no conversations to list.
             System.IO.DirectoryInfo root_info = new System.IO.DirectoryInfo(".\\SMS_ARCHIV\\");
-            System.IO.FileInfo[] file_list = root_info.GetFiles("*.mes");
+            System.IO.FileInfo[] file_list = root_info.Exists ? root_info.GetFiles("*.mes") : new System.IO.FileInfo[0];
 
             foreach (System.IO.FileInfo file in file_list)
             {
-                string temp_file_name = file.ToString();
+                string temp_file_name = file.Name;
                 // Cuts the four characters of ".mes" off the end, so "123.mes" becomes "123", the
                 // form that load_messages and save_message take.
                 temp_file_name = temp_file_name.Substring(0, temp_file_name.Length - 4);

@@ -50,7 +50,7 @@ namespace Voice_Net_windows.app_classes
             NetworkStream serverStream = clientSocket.GetStream();
 
             byte[] inStream = new byte[100000];
-            serverStream.Read(inStream, 0, (int)clientSocket.ReceiveBufferSize);
+            serverStream.Read(inStream, 0, inStream.Length);
             string returndata = System.Text.Encoding.ASCII.GetString(inStream);
 
             // Keeps only the text before the first marker, which also cuts off the unused zero

@@ -17,6 +17,7 @@ namespace Voice_Net_windows.forms
         {
             this.components = new System.ComponentModel.Container();
             this.timer_main = new System.Windows.Forms.Timer(this.components);
+            this.backgroundWorker_message_client = new System.ComponentModel.BackgroundWorker();
             this.uc_login_main = new Voice_Net_windows.user_controlls.uc_login();
             this.uc_dial_main = new Voice_Net_windows.user_controlls.uc_dial();
             this.uc_call_controll_main = new Voice_Net_windows.user_controlls.uc_call_controll();
@@ -24,12 +25,20 @@ namespace Voice_Net_windows.forms
             this.uc_favorites_main = new Voice_Net_windows.user_controlls.uc_favorites();
             this.uc_converenz_main = new Voice_Net_windows.user_controlls.uc_converenz();
             this.uc_read_messages_main = new Voice_Net_windows.user_controlls.uc_read_messages();
+            this.uc_protokoll_main = new Voice_Net_windows.user_controlls.uc_protokoll();
+            this.uc_options_main = new Voice_Net_windows.user_controlls.uc_options();
+            this.uc_add_contact_main = new Voice_Net_windows.user_controlls.uc_add_contact();
+            this.uc_message_overview_main = new Voice_Net_windows.user_controlls.uc_message_overview();
             this.SuspendLayout();
             // 
             // timer_main
             // 
             this.timer_main.Enabled = true;
             this.timer_main.Tick += new System.EventHandler(this.timer_main_Tick);
+            // 
+            // backgroundWorker_message_client
+            // 
+            this.backgroundWorker_message_client.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_message_client_DoWork);
             // 
             // screens: all at the same place, only the active one is visible
             // 
@@ -47,6 +56,14 @@ namespace Voice_Net_windows.forms
             this.uc_converenz_main.Name = "uc_converenz_main";
             this.uc_read_messages_main.Location = new System.Drawing.Point(0, 0);
             this.uc_read_messages_main.Name = "uc_read_messages_main";
+            this.uc_protokoll_main.Location = new System.Drawing.Point(0, 0);
+            this.uc_protokoll_main.Name = "uc_protokoll_main";
+            this.uc_options_main.Location = new System.Drawing.Point(0, 0);
+            this.uc_options_main.Name = "uc_options_main";
+            this.uc_add_contact_main.Location = new System.Drawing.Point(0, 0);
+            this.uc_add_contact_main.Name = "uc_add_contact_main";
+            this.uc_message_overview_main.Location = new System.Drawing.Point(0, 0);
+            this.uc_message_overview_main.Name = "uc_message_overview_main";
             // 
             // main_form
             // 
@@ -60,6 +77,10 @@ namespace Voice_Net_windows.forms
             this.Controls.Add(this.uc_favorites_main);
             this.Controls.Add(this.uc_converenz_main);
             this.Controls.Add(this.uc_read_messages_main);
+            this.Controls.Add(this.uc_protokoll_main);
+            this.Controls.Add(this.uc_options_main);
+            this.Controls.Add(this.uc_add_contact_main);
+            this.Controls.Add(this.uc_message_overview_main);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "main_form";
@@ -69,6 +90,7 @@ namespace Voice_Net_windows.forms
         }
 
         private System.Windows.Forms.Timer timer_main;
+        private System.ComponentModel.BackgroundWorker backgroundWorker_message_client;
         private Voice_Net_windows.user_controlls.uc_login uc_login_main;
         private Voice_Net_windows.user_controlls.uc_dial uc_dial_main;
         private Voice_Net_windows.user_controlls.uc_call_controll uc_call_controll_main;
@@ -76,5 +98,9 @@ namespace Voice_Net_windows.forms
         private Voice_Net_windows.user_controlls.uc_favorites uc_favorites_main;
         private Voice_Net_windows.user_controlls.uc_converenz uc_converenz_main;
         private Voice_Net_windows.user_controlls.uc_read_messages uc_read_messages_main;
+        private Voice_Net_windows.user_controlls.uc_protokoll uc_protokoll_main;
+        private Voice_Net_windows.user_controlls.uc_options uc_options_main;
+        private Voice_Net_windows.user_controlls.uc_add_contact uc_add_contact_main;
+        private Voice_Net_windows.user_controlls.uc_message_overview uc_message_overview_main;
     }
 }

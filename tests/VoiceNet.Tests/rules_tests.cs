@@ -1,0 +1,190 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Voice_Net_windows.app_classes;
+using Voice_Net_windows.ts3_classes;
+using Xunit;
+
+namespace VoiceNet.Tests
+{
+    /// <summary>The rules that start, calls, messages and the voice library rest on.</summary>
+    public class rules_tests : test_folder
+    {
+        [Fact]
+        public void broken_settings_file_is_rebuilt_from_the_defaults()
+        {
+            File.WriteAllText("o_conf.data", "10.1.2.3\nnot a port\n");
+            functions.load_online_settings();
+            Assert.Equal(new[] { "10.1.2.3", "9550", "9551", "9552", "00000", "9553" }, File.ReadAllLines("o_conf.data"));
+            Assert.Equal("10.1.2.3", global_data.online_ip_address_public);
+        }
+
+        [Fact]
+        public void version_file_is_raised_when_older_and_kept_when_newer()
+        {
+            File.WriteAllText("app_info.data", "0700");
+            functions.create_version_file();
+            Assert.Equal("0875", File.ReadAllText("app_info.data"));
+
+            File.WriteAllText("app_info.data", "0900");
+            functions.create_version_file();
+            Assert.Equal("0900", File.ReadAllText("app_info.data"));
+        }
+
+        [Fact]
+        public void contacts_survive_a_save_and_load_and_a_bad_line_ends_loading()
+        {
+            global_data.contact_data_public.Add(new[] { "100", "Alice", "1" });
+            global_data.contact_data_public.Add(new[] { "200", "Bob", "0" });
+            functions.save_user_contacts();
+            functions.load_user_contacts();
+            Assert.Equal(new[] { "100|Alice|1", "200|Bob|0" }, global_data.contact_data_public.Select(c => string.Join("|", c)));
+
+            File.WriteAllText("user_data.contacts", "100|Alice|1\nbroken\n200|Bob|0\nEND-LINE\n");
+            functions.load_user_contacts();
+            Assert.Single(global_data.contact_data_public);
+        }
+
+        [Fact]
+        public void licence_file_is_refused_and_no_licence_mode_starts()
+        {
+            File.WriteAllText("VN_LIZENS.VNLZ", "anything");
+            Assert.ThrowsAny<Exception>(() => functions.load_lizenz_file_and_log_in());
+            Assert.False(global_data.use_lizenz_file_public);
+        }
+
+        [Fact]
+        public void failed_calls_return_to_the_dial_screen_and_stop_the_beep()
+        {
+            foreach (string answer in new[] { "CALLED_NUMBER_NO_EXIST", "CALLED_NUMBER_NO_ONLINE", "CALLED_NUMBER_ALREADY_IN_CALL" })
+            {
+                optival_data.active_user_control_public = 2;
+                optival_data.end_beeb_sound_public = false;
+                functions.execute_command_from_server(answer);
+                Assert.Equal(1, optival_data.active_user_control_public);
+                Assert.True(optival_data.end_beeb_sound_public);
+            }
+        }
+
+        [Fact]
+        public void incoming_group_call_is_marked_and_a_block_clears_the_mark()
+        {
+            functions.execute_command_from_server("INCOMMING_GROUPCALL_FROM_#300");
+            Assert.True(global_data.active_groupcall_public);
+            Assert.Equal("300", global_data.tel_num_target_public);
+            Assert.Equal("Incomming-Group-Call: 300", global_data.call_chronic_cache_public.Single());
+            Assert.True(optival_data.start_call_sound_public);
+
+            functions.execute_command_from_server("CALL_BLOCKED");
+            Assert.False(global_data.active_groupcall_public);
+            Assert.Equal(1, optival_data.active_user_control_public);
+            Assert.True(optival_data.end_call_sound_public);
+        }
+
+        [Fact]
+        public void forced_disconnect_stops_the_network_and_shows_the_login()
+        {
+            optival_data.active_user_control_public = 1;
+            functions.execute_command_from_server("FORCEDDISCONNECT_BY_SERVER");
+            Assert.False(global_data.activate_network_communication_public);
+            Assert.Equal(0, optival_data.active_user_control_public);
+        }
+
+        [Fact]
+        public void server_requests_are_answered_through_the_outgoing_queue()
+        {
+            global_data.tel_num_public = "100";
+            functions.execute_command_from_server("GET_APP_VERSION");
+            functions.execute_command_from_server("GET_MAC_ID");
+            string[] queue = global_data.online_server_command_cache_outcomming_public;
+            Assert.Equal("100#_CLIENT_APP_VERSION_#0875", queue[0]);
+            Assert.Matches("^100#_CLIENT_MAC_ID_#([0-9A-F]{2}:){5}[0-9A-F]{2}$", queue[1]);
+        }
+
+        [Fact]
+        public void queues_are_first_in_first_out_and_drop_past_thirty()
+        {
+            for (int i = 0; i < 31; i++)
+            {
+                functions.write_in_outcomming_cache("c" + i);
+                functions.write_in_message_outcomming_cache("m" + i);
+            }
+            Assert.Equal("c29", global_data.online_server_command_cache_outcomming_public[29]);
+            functions.clear_outcomming_cache();
+            functions.clear_message_outcomming_cache();
+            Assert.Equal("c1", global_data.online_server_command_cache_outcomming_public[0]);
+            Assert.Equal("m1", global_data.online_server_message_cache_outcomming_public[0]);
+            Assert.Equal("", global_data.online_server_command_cache_outcomming_public[29]);
+            Assert.Equal("", global_data.online_server_message_cache_outcomming_public[29]);
+        }
+
+        [Fact]
+        public void message_for_the_open_conversation_only_refreshes_and_others_count_as_unread()
+        {
+            optival_data.active_message_id_public = "200";
+            functions.execute_message_from_server("INCOMMING_TEXT_FROM_#200#a+~rat%1~+b");
+            Assert.True(optival_data.refesh_messages_form_public);
+            Assert.Equal(0, global_data.message_counter_public);
+
+            functions.execute_message_from_server("INCOMMING_TEXT_FROM_#300#x#y");
+            Assert.Equal(1, global_data.message_counter_public);
+            Assert.Equal(new[] { "300" }, global_data.new_message_list_public);
+            Assert.EndsWith("a#b", functions.load_messages("200"));
+            Assert.EndsWith("x#y", functions.load_messages("300"));
+            var conversations = functions.get_all_message_communication();
+            Assert.Equal("-New Message-", conversations[0]);
+            Assert.Equal(new[] { "200", "300" }, conversations.Skip(1).OrderBy(n => n));
+
+            Assert.ThrowsAny<ArgumentException>(() => functions.execute_message_from_server("INCOMMING_TEXT_FROM_#300"));
+        }
+
+        [Fact]
+        public void clean_text_round_trips_the_table_characters()
+        {
+            string text = "ÄäÜüÖöß #|";
+            string encoded = functions.clean_text(text, true);
+            Assert.DoesNotContain("#", encoded);
+            Assert.DoesNotContain("|", encoded);
+            Assert.Equal(text, functions.clean_text(encoded, false));
+        }
+
+        [Fact]
+        public void archive_accepts_a_number_and_rejects_paths_out_of_its_folder()
+        {
+            functions.save_message("123", "hi", false);
+            Assert.True(File.Exists(Path.Combine("SMS_ARCHIV", "123.mes")));
+            Assert.Equal(" ", functions.load_messages("-New Message-"));
+            Assert.Equal("ERROR! FILE NOT FOUND!", functions.load_messages("999"));
+            Assert.Throws<ArgumentException>(() => functions.save_message("../x", "hi", false));
+            Assert.Throws<ArgumentException>(() => functions.load_messages("a/b"));
+        }
+
+        [Fact]
+        public void voice_library_connects_answers_the_voice_id_and_mutes_with_the_call()
+        {
+            global_data.tel_num_public = "100";
+            var voice = new Thread(ts3_client.start_ts3_client_connection);
+            voice.Start();
+            for (int i = 0; i < 100 && !global_data.command_and_event_log_public.Contains("Successfully created"); i++) Thread.Sleep(50);
+            string log = global_data.command_and_event_log_public;
+            Assert.Contains("Connect status changed", log);
+            Assert.Contains("Client lib initialized and running", log);
+            Assert.Matches("^100#_CLIENT_ONLINE_VOICE_ID_#[1-9]", global_data.online_server_command_cache_outcomming_public[0]);
+            Assert.StartsWith("100#_CLIENT_MAC_ID_#", global_data.online_server_command_cache_outcomming_public[1]);
+
+            functions.execute_command_from_server("GET_VOICE_SERVER_ID");
+            Assert.Equal(global_data.online_server_command_cache_outcomming_public[0], global_data.online_server_command_cache_outcomming_public[2]);
+
+            functions.execute_command_from_server("CALL_CREATED");
+            Assert.True(global_data.active_call_public);
+            Assert.True(optival_data.call_created_public);
+            functions.execute_command_from_server("TERMINATED_CALL");
+            Assert.False(global_data.active_call_public);
+            Assert.Equal(1, optival_data.active_user_control_public);
+
+            global_data.activate_network_communication_public = false;
+            Assert.True(voice.Join(5000));
+        }
+    }
+}
