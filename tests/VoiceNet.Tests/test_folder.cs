@@ -37,14 +37,9 @@ namespace VoiceNet.Tests
 
         public virtual void Dispose()
         {
-            global_data_off();
+            Voice_Net_windows.app_classes.global_data.activate_network_communication_public = false;
             Environment.CurrentDirectory = old_folder;
             try { Directory.Delete(folder, true); } catch { }
-        }
-
-        private static void global_data_off()
-        {
-            Voice_Net_windows.app_classes.global_data.activate_network_communication_public = false;
         }
     }
 }
