@@ -1,7 +1,9 @@
 /*
- * STAND-IN for the network's server, which cannot be had here. It answers only the protocol in
- * shared/PROTOCOL.md (account, command and message ports, plus an operator console on stdin) so
- * the client can be run and tried; it is not the real server and adds nothing to the protocol.
+ * STAND-IN for the network's server, which cannot be had here. It answers only the protocol that
+ * the client speaks in 001_VoiceNetwindows/src/app_classes/*_client.cs and
+ * functions.execute_command_from_server (account, command and message ports, plus an operator
+ * console on stdin) so the client can be run and tried; it is not the real server and adds
+ * nothing to the protocol.
  *
  * mono voice_net_server.exe <user list file> [ip] [command_port login_port message_port]
  * User list file: one "number#password" per line. Defaults: 127.0.0.1, 9551, 9552, 9553.
@@ -276,6 +278,7 @@ namespace voice_net_server
             else if (starts(rest, "_TERMINATE_CALL_#", out arg))
             {
                 queue_for(command_queues, arg, "TERMINATED_CALL");
+                queue_for(command_queues, own, "TERMINATED_CALL");
                 free(own);
                 free(arg);
             }
@@ -291,6 +294,7 @@ namespace voice_net_server
                     }
                 }
                 else queue_for(command_queues, arg, "TERMINATED_CALL");
+                queue_for(command_queues, own, "TERMINATED_CALL");
                 free(own);
                 free(arg);
             }

@@ -21,7 +21,7 @@ namespace Voice_Net_windows.user_controlls
             if (optival_data.active_message_id_public != optival_data.active_message_id_cache_public)
             {
                 optival_data.active_message_id_cache_public = optival_data.active_message_id_public;
-                rtb_protokoll.Text = functions.load_messages(optival_data.active_message_id_public);
+                rtb_protokoll.Text = functions.load_messages(optival_data.active_message_id_public).Replace("\r\n", "\n");
                 if (optival_data.active_message_id_public == "-New Message-")
                 {
                     rtb_protokoll.Height = 163;
@@ -38,7 +38,7 @@ namespace Voice_Net_windows.user_controlls
             if (optival_data.refesh_messages_form_public==true)
             {
                 optival_data.refesh_messages_form_public = false;
-                rtb_protokoll.Text = functions.load_messages(optival_data.active_message_id_public);
+                rtb_protokoll.Text = functions.load_messages(optival_data.active_message_id_public).Replace("\r\n", "\n");
                 rtb_protokoll.SelectionStart = rtb_protokoll.Text.Length;
                 rtb_protokoll.ScrollToCaret();
             }
@@ -58,7 +58,7 @@ namespace Voice_Net_windows.user_controlls
             }
             functions.write_in_message_outcomming_cache(data_massage);
             functions.save_message(optival_data.active_message_id_public, richTextBox_send_text.Text, true);
-            rtb_protokoll.Text = functions.load_messages(optival_data.active_message_id_public);
+            rtb_protokoll.Text = functions.load_messages(optival_data.active_message_id_public).Replace("\r\n", "\n");
             richTextBox_send_text.Text = "";
             rtb_protokoll.SelectionStart = rtb_protokoll.Text.Length;
             rtb_protokoll.ScrollToCaret();
