@@ -31,12 +31,17 @@ namespace Voice_Net_windows.app_classes
         {
             NetworkStream serverStream = clientSocket.GetStream();
 
-            byte[] outStream = System.Text.Encoding.ASCII.GetBytes(global_data.online_server_command_cache_outcomming_public[0] + "<|!|>");
-            serverStream.Write(outStream, 0, outStream.Length);
-            serverStream.Flush();
-            
-            // Outcomming-Cache leeren
-            functions.clear_outcomming_cache();
+            // Slot 0 is sent and dropped under the lock of functions.write_in_outcomming_cache, so
+            // a command queued by another thread in between is not lost.
+            lock (typeof(functions))
+            {
+                byte[] outStream = System.Text.Encoding.ASCII.GetBytes(global_data.online_server_command_cache_outcomming_public[0] + "<|!|>");
+                serverStream.Write(outStream, 0, outStream.Length);
+                serverStream.Flush();
+
+                // Outcomming-Cache leeren
+                functions.clear_outcomming_cache();
+            }
         }
 
         public static void get_data()

@@ -12,6 +12,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Management;
 
@@ -147,6 +148,9 @@ namespace Voice_Net_windows.app_classes
         }
 
         //**** save message to outgoing cache ****
+        // Synchronized, so it locks typeof(functions), as message_client.send_data does while it
+        // sends and drops slot 0: an entry written meanwhile is not shifted away.
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void write_in_message_outcomming_cache(string message)
         {
             // A slot counts as free only if it equals the empty string. A null slot counts as
@@ -316,6 +320,8 @@ namespace Voice_Net_windows.app_classes
         }
 
         //**** save command to outgoing cache ****
+        // Locks typeof(functions) like the message queue's write, against command_client.send_data.
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void write_in_outcomming_cache(string command)
         {
             // Same first-free-slot rule as the message queue, using the command array. Server

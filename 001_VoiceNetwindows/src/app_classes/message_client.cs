@@ -35,14 +35,19 @@ namespace Voice_Net_windows.app_classes
             NetworkStream serverStream = clientSocket.GetStream();
 
             byte[] outStream;
-            
-            // Each message is framed by the <|!|> marker and ASCII-encoded, so characters outside
-            // ASCII are sent as '?'.
-            outStream = System.Text.Encoding.ASCII.GetBytes(global_data.online_server_message_cache_outcomming_public[0] + "<|!|>");
-            serverStream.Write(outStream, 0, outStream.Length);
-            serverStream.Flush();
 
-            functions.clear_message_outcomming_cache();
+            // Sent and dropped under the lock of functions.write_in_message_outcomming_cache, so a
+            // message queued in between is not lost.
+            lock (typeof(functions))
+            {
+                // Each message is framed by the <|!|> marker and ASCII-encoded, so characters
+                // outside ASCII are sent as '?'.
+                outStream = System.Text.Encoding.ASCII.GetBytes(global_data.online_server_message_cache_outcomming_public[0] + "<|!|>");
+                serverStream.Write(outStream, 0, outStream.Length);
+                serverStream.Flush();
+
+                functions.clear_message_outcomming_cache();
+            }
         }
 
         public static void get_data()

@@ -131,11 +131,12 @@ namespace Voice_Net_windows.user_controlls
 
 
             // Copies the log only when it changed; this replaces any typed number shown in
-            // rtb_log, while to_call_num keeps its value.
+            // rtb_log, while to_call_num keeps its value. The cache is taken first, so a line that
+            // a worker adds while the box is filled differs from it and shows on the next tick.
             if (global_data.command_and_event_log_public != global_data.command_and_event_log_cache_public)
             {
-                rtb_log.Text = global_data.command_and_event_log_public;
                 global_data.command_and_event_log_cache_public = global_data.command_and_event_log_public;
+                rtb_log.Text = global_data.command_and_event_log_cache_public;
             }
 
             // The box can also hold the typed number, so typing three plus signs in a row also
