@@ -146,14 +146,14 @@ namespace VoiceNet.Tests
                 var answer_terms = form.GetType().GetMethod("answer_terms", BindingFlags.NonPublic | BindingFlags.Instance);
                 Assert.True(field<Control>(form, "uc_intro_main").Visible);
 
-                global_data.active_user_control_public = 1;
+                call(field<Control>(form, "uc_intro_main"), "button_next_Click");
                 answer_terms.Invoke(form, new object[] { DialogResult.No });
                 call(form, "timer_main_Tick");
                 Assert.False(global_data.accept_agb_public);
                 Assert.True(field<Control>(form, "uc_intro_main").Visible);
                 Assert.False(field<Control>(form, "uc_installation_main").Visible);
 
-                global_data.active_user_control_public = 1;
+                call(field<Control>(form, "uc_intro_main"), "button_next_Click");
                 answer_terms.Invoke(form, new object[] { DialogResult.Yes });
                 call(form, "timer_main_Tick");
                 Assert.True(global_data.accept_agb_public);

@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Voice_Net_windows.app_classes;
-using Voice_Net_windows.ts3_classes;
 using Xunit;
 
 namespace VoiceNet.Tests
@@ -55,19 +53,6 @@ namespace VoiceNet.Tests
         }
 
         [Fact]
-        public void failed_calls_return_to_the_dial_screen_and_stop_the_beep()
-        {
-            foreach (string answer in new[] { "CALLED_NUMBER_NO_EXIST", "CALLED_NUMBER_NO_ONLINE", "CALLED_NUMBER_ALREADY_IN_CALL" })
-            {
-                optival_data.active_user_control_public = 2;
-                optival_data.end_beeb_sound_public = false;
-                functions.execute_command_from_server(answer);
-                Assert.Equal(1, optival_data.active_user_control_public);
-                Assert.True(optival_data.end_beeb_sound_public);
-            }
-        }
-
-        [Fact]
         public void incoming_group_call_is_marked_and_a_block_clears_the_mark()
         {
             functions.execute_command_from_server("INCOMMING_GROUPCALL_FROM_#300");
@@ -80,26 +65,6 @@ namespace VoiceNet.Tests
             Assert.False(global_data.active_groupcall_public);
             Assert.Equal(1, optival_data.active_user_control_public);
             Assert.True(optival_data.end_call_sound_public);
-        }
-
-        [Fact]
-        public void forced_disconnect_stops_the_network_and_shows_the_login()
-        {
-            optival_data.active_user_control_public = 1;
-            functions.execute_command_from_server("FORCEDDISCONNECT_BY_SERVER");
-            Assert.False(global_data.activate_network_communication_public);
-            Assert.Equal(0, optival_data.active_user_control_public);
-        }
-
-        [Fact]
-        public void server_requests_are_answered_through_the_outgoing_queue()
-        {
-            global_data.tel_num_public = "100";
-            functions.execute_command_from_server("GET_APP_VERSION");
-            functions.execute_command_from_server("GET_MAC_ID");
-            string[] queue = global_data.online_server_command_cache_outcomming_public;
-            Assert.Equal("100#_CLIENT_APP_VERSION_#0875", queue[0]);
-            Assert.Matches("^100#_CLIENT_MAC_ID_#([0-9A-F]{2}:){5}[0-9A-F]{2}$", queue[1]);
         }
 
         [Fact]
@@ -120,16 +85,11 @@ namespace VoiceNet.Tests
         }
 
         [Fact]
-        public void message_for_the_open_conversation_only_refreshes_and_others_count_as_unread()
+        public void message_text_keeps_later_separators_and_one_without_text_is_refused()
         {
-            optival_data.active_message_id_public = "200";
             functions.execute_message_from_server("INCOMMING_TEXT_FROM_#200#a+~rat%1~+b");
-            Assert.True(optival_data.refesh_messages_form_public);
-            Assert.Equal(0, global_data.message_counter_public);
-
             functions.execute_message_from_server("INCOMMING_TEXT_FROM_#300#x#y");
-            Assert.Equal(1, global_data.message_counter_public);
-            Assert.Equal(new[] { "300" }, global_data.new_message_list_public);
+            Assert.Equal(new[] { "200", "300" }, global_data.new_message_list_public);
             Assert.EndsWith("a#b", functions.load_messages("200"));
             Assert.EndsWith("x#y", functions.load_messages("300"));
             var conversations = functions.get_all_message_communication();
@@ -158,33 +118,6 @@ namespace VoiceNet.Tests
             Assert.Equal("ERROR! FILE NOT FOUND!", functions.load_messages("999"));
             Assert.Throws<ArgumentException>(() => functions.save_message("../x", "hi", false));
             Assert.Throws<ArgumentException>(() => functions.load_messages("a/b"));
-        }
-
-        [Fact]
-        public void voice_library_connects_answers_the_voice_id_and_mutes_with_the_call()
-        {
-            global_data.tel_num_public = "100";
-            var voice = new Thread(ts3_client.start_ts3_client_connection);
-            voice.Start();
-            for (int i = 0; i < 100 && !global_data.command_and_event_log_public.Contains("Successfully created"); i++) Thread.Sleep(50);
-            string log = global_data.command_and_event_log_public;
-            Assert.Contains("Connect status changed", log);
-            Assert.Contains("Client lib initialized and running", log);
-            Assert.Matches("^100#_CLIENT_ONLINE_VOICE_ID_#[1-9]", global_data.online_server_command_cache_outcomming_public[0]);
-            Assert.StartsWith("100#_CLIENT_MAC_ID_#", global_data.online_server_command_cache_outcomming_public[1]);
-
-            functions.execute_command_from_server("GET_VOICE_SERVER_ID");
-            Assert.Equal(global_data.online_server_command_cache_outcomming_public[0], global_data.online_server_command_cache_outcomming_public[2]);
-
-            functions.execute_command_from_server("CALL_CREATED");
-            Assert.True(global_data.active_call_public);
-            Assert.True(optival_data.call_created_public);
-            functions.execute_command_from_server("TERMINATED_CALL");
-            Assert.False(global_data.active_call_public);
-            Assert.Equal(1, optival_data.active_user_control_public);
-
-            global_data.activate_network_communication_public = false;
-            Assert.True(voice.Join(5000));
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,10 +11,26 @@ namespace VoiceNet.Tests
     /// <summary>The call log, options, add contact and message overview screens, driven through their handlers.</summary>
     public class screen_tests : test_folder
     {
+        private readonly List<Control> screens = new List<Control>();
+
+        /// <summary>A screen that is disposed with the test, so its timers take no later test's flags.</summary>
+        private T open<T>() where T : Control, new()
+        {
+            var screen = new T();
+            screens.Add(screen);
+            return screen;
+        }
+
+        public override void Dispose()
+        {
+            screens.ForEach(s => s.Dispose());
+            base.Dispose();
+        }
+
         [Fact]
         public void call_log_lists_the_calls_on_its_refresh_flag_and_keeps_its_badge()
         {
-            var screen = new uc_protokoll();
+            var screen = open<uc_protokoll>();
             global_data.call_chronic_cache_public.Add("Calling: 200");
             global_data.call_chronic_cache_public.Add("Incomming-Call: 300");
             optival_data.refesh_protokoll_form_public = true;
@@ -37,7 +54,7 @@ namespace VoiceNet.Tests
         [Fact]
         public void options_show_the_settings_and_save_them_to_globals_and_file()
         {
-            var screen = new uc_options();
+            var screen = open<uc_options>();
             optival_data.refesh_options_form_public = true;
             call(screen, "timer_refresh_Tick");
             Assert.False(optival_data.refesh_options_form_public);
@@ -63,7 +80,7 @@ namespace VoiceNet.Tests
         [Fact]
         public void add_contact_saves_number_name_and_mark_and_cancel_adds_nothing()
         {
-            var screen = new uc_add_contact();
+            var screen = open<uc_add_contact>();
             field<RichTextBox>(screen, "rtb_number").Text = "200";
             field<RichTextBox>(screen, "rtb_name").Text = "Bob";
             field<CheckBox>(screen, "checkBox_favorite").Checked = true;
@@ -89,7 +106,7 @@ namespace VoiceNet.Tests
         [Fact]
         public void message_overview_lists_only_new_message_without_archive_then_conversations_and_opens_one()
         {
-            var screen = new uc_message_overview();
+            var screen = open<uc_message_overview>();
             var list = field<ListBox>(screen, "listBox_messages");
             optival_data.refesh_overview_message_form_public = true;
             call(screen, "timer_refresh_Tick");
@@ -106,7 +123,7 @@ namespace VoiceNet.Tests
             Assert.Equal("200", optival_data.active_message_id_public);
             Assert.True(optival_data.refesh_messages_form_public);
             Assert.Equal(10, optival_data.active_user_control_public);
-            var read = new uc_read_messages();
+            var read = open<uc_read_messages>();
             call(read, "timer_refresh_content_Tick");
             Assert.Contains("hello", field<RichTextBox>(read, "rtb_protokoll").Text);
 

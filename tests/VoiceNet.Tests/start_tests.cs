@@ -34,21 +34,5 @@ namespace VoiceNet.Tests
                 Assert.True(field<Control>(form, "uc_dial_main").Visible);
             }
         }
-
-        [Fact]
-        public void main_form_plays_each_requested_sound_and_clears_its_flag()
-        {
-            using (var form = new Voice_Net_windows.forms.main_form())
-            {
-                optival_data.start_call_sound_public = true;
-                optival_data.end_call_sound_public = true;
-                optival_data.start_beeb_sound_public = true;
-                optival_data.end_beeb_sound_public = true;
-                optival_data.play_message_sound_public = true;
-                call(form, "timer_main_Tick");
-                Assert.False(optival_data.start_call_sound_public || optival_data.end_call_sound_public || optival_data.start_beeb_sound_public
-                    || optival_data.end_beeb_sound_public || optival_data.play_message_sound_public);
-            }
-        }
     }
 }

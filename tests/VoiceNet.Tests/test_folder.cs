@@ -21,6 +21,9 @@ namespace VoiceNet.Tests
             Environment.CurrentDirectory = folder;
             typeof(Voice_Net_windows.app_classes.global_data).TypeInitializer.Invoke(null, null);
             typeof(Voice_Net_windows.app_classes.optival_data).TypeInitializer.Invoke(null, null);
+            typeof(Voice_Net_windows.app_classes.account_client).TypeInitializer.Invoke(null, null);
+            typeof(Voice_Net_windows.app_classes.command_client).TypeInitializer.Invoke(null, null);
+            typeof(Voice_Net_windows.app_classes.message_client).TypeInitializer.Invoke(null, null);
         }
 
         /// <summary>Calls a private event handler, such as a button's click or a timer's tick.</summary>
