@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Installer_MitaTra.app_data;
 using Installer_MitaTra.UC;
@@ -47,12 +46,7 @@ namespace VoiceNet.Tests
         {
             call(screen, "button_install_Click");
             var worker = field<BackgroundWorker>(screen, "backgroundWorker_installation");
-            for (int i = 0; i < 1000 && worker.IsBusy; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.False(worker.IsBusy);
+            wait(() => !worker.IsBusy);
             call(screen, "timer_current_state_Tick");
         }
 

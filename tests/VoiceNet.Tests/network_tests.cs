@@ -81,22 +81,6 @@ namespace VoiceNet.Tests
             base.Dispose();
         }
 
-        /// <summary>Runs the form's timers and workers until the condition holds or 10 s pass.</summary>
-        private static bool pump(Func<bool> done)
-        {
-            for (int i = 0; i < 1000 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return done();
-        }
-
-        private static void wait(Func<bool> done)
-        {
-            Assert.True(pump(done));
-        }
-
         private T screen<T>(string name)
         {
             return field<T>(form, name);

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -24,6 +26,22 @@ namespace VoiceNet.Tests
             typeof(Voice_Net_windows.app_classes.account_client).TypeInitializer.Invoke(null, null);
             typeof(Voice_Net_windows.app_classes.command_client).TypeInitializer.Invoke(null, null);
             typeof(Voice_Net_windows.app_classes.message_client).TypeInitializer.Invoke(null, null);
+        }
+
+        /// <summary>Runs the forms' timers and workers until the condition holds or 10 s pass.</summary>
+        public static bool pump(Func<bool> done)
+        {
+            for (int i = 0; i < 1000 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return done();
+        }
+
+        public static void wait(Func<bool> done)
+        {
+            Assert.True(pump(done));
         }
 
         /// <summary>Calls a private event handler, such as a button's click or a timer's tick.</summary>
