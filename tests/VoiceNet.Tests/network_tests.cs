@@ -108,7 +108,7 @@ namespace VoiceNet.Tests
             if (form == null) start();
             var login = screen<uc_login>("uc_login_main");
             field<RichTextBox>(login, "rtb_tel_number").Text = "100";
-            field<RichTextBox>(login, "rtb_password").Text = password;
+            field<TextBox>(login, "rtb_password").Text = password;
             call(login, "button_join_Click");
         }
 
@@ -167,8 +167,12 @@ namespace VoiceNet.Tests
         [Fact]
         public void login_refused_shows_the_warning_and_a_second_try_opens_the_dial_pad_with_all_clients()
         {
-            log_in("wrong");
+            start();
             var login = screen<uc_login>("uc_login_main");
+            var password = field<TextBox>(login, "rtb_password");
+            Assert.True(password.UseSystemPasswordChar);
+            Assert.Equal("", password.Text);
+            log_in("wrong");
             wait(() => field<Label>(login, "label_warning").Visible);
             Assert.True(field<Button>(login, "button_join").Enabled);
             Assert.True(field<Button>(login, "btn_favorite").Enabled);
@@ -178,8 +182,9 @@ namespace VoiceNet.Tests
             wait(() => shows("uc_dial_main"));
             Assert.False(login.Visible);
             Assert.True(event_log_has("Client lib initialized and running"));
-            server_got("100#_CLIENT_ONLINE_VOICE_ID_#");
             server_got("100#_CLIENT_MAC_ID_#");
+            // the voice library's one client id, a number below 65536
+            Assert.Matches("(?m)<- 100#_CLIENT_ONLINE_VOICE_ID_#[1-9][0-9]{0,4}$", string.Join("\n", server_log));
         }
 
         [Fact]

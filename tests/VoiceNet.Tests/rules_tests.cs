@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using Voice_Net_windows.app_classes;
 using Xunit;
 
@@ -107,6 +111,56 @@ namespace VoiceNet.Tests
             Assert.DoesNotContain("#", encoded);
             Assert.DoesNotContain("|", encoded);
             Assert.Equal(text, functions.clean_text(encoded, false));
+        }
+
+        /// <summary>Accepts the client's connection and answers in two pieces, the second a moment later.</summary>
+        private static TcpClient answer_in_two_pieces(TcpListener listener, string first, string second)
+        {
+            TcpClient server_side = listener.AcceptTcpClient();
+            NetworkStream stream = server_side.GetStream();
+            stream.Write(Encoding.ASCII.GetBytes(first), 0, first.Length);
+            new Thread(() => { Thread.Sleep(300); stream.Write(Encoding.ASCII.GetBytes(second), 0, second.Length); }).Start();
+            return server_side;
+        }
+
+        [Fact]
+        public void answers_split_over_several_reads_are_read_whole_and_closed_clients_connect_again()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            global_data.online_ip_address_public = "127.0.0.1";
+            global_data.login_port_public = global_data.command_port_public = global_data.message_port_public = port;
+
+            account_client.start_client();
+            answer_in_two_pieces(listener, "111", "11<|!|>");
+            account_client.get_data();
+            Assert.True(account_client.account_data_accepted_public);
+
+            // a login connection closed before the end marker is a refused login
+            account_client.start_client();
+            using (TcpClient server_side = listener.AcceptTcpClient()) server_side.GetStream().Write(Encoding.ASCII.GetBytes("000"), 0, 3);
+            account_client.get_data();
+            Assert.True(account_client.account_data_failed_public);
+
+            command_client.start_client();
+            answer_in_two_pieces(listener, "GET_APP_", "VERSION<|!|>");
+            command_client.get_data();
+            Assert.Equal("123456#_CLIENT_APP_VERSION_#0875", global_data.online_server_command_cache_outcomming_public[0]);
+
+            message_client.start_client();
+            answer_in_two_pieces(listener, "INCOMMING_TEXT_FROM_#200#hel", "lo<|!|>");
+            message_client.get_data();
+            Assert.EndsWith("hello", functions.load_messages("200"));
+
+            command_client.close_client();
+            message_client.close_client();
+            // a failed connect would wait in a message box
+            var reconnect = new Thread(() => { command_client.start_client(); message_client.start_client(); }) { IsBackground = true };
+            reconnect.Start();
+            Assert.True(reconnect.Join(5000));
+            Assert.True(command_client.clientSocket.Connected && message_client.clientSocket.Connected);
+            listener.Stop();
         }
 
         [Fact]

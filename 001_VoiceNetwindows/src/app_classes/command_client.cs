@@ -19,6 +19,8 @@ namespace Voice_Net_windows.app_classes
 
                 int tmp_port = global_data.command_port_public;
 
+                // close_client disposes the socket, so going online again needs a new one.
+                clientSocket = new TcpClient();
                 clientSocket.Connect(tmp_ip_address, tmp_port);
             }
             catch
@@ -49,9 +51,16 @@ namespace Voice_Net_windows.app_classes
             NetworkStream serverStream = clientSocket.GetStream();
 
             byte[] inStream = new byte[100000];
-            serverStream.Read(inStream, 0, inStream.Length);
-            string returndata = System.Text.Encoding.ASCII.GetString(inStream);
-            returndata = returndata.Substring(0, returndata.IndexOf("<|!|>"));
+            int count = serverStream.Read(inStream, 0, inStream.Length);
+            string returndata = System.Text.Encoding.ASCII.GetString(inStream, 0, count);
+            // A message can arrive in several pieces: read on until its end marker, or until the
+            // server closes the connection, whose unfinished text is then taken as it is.
+            while (count > 0 && returndata.IndexOf("<|!|>") < 0)
+            {
+                count = serverStream.Read(inStream, 0, inStream.Length);
+                returndata = returndata + System.Text.Encoding.ASCII.GetString(inStream, 0, count);
+            }
+            returndata = returndata.Substring(0, (returndata + "<|!|>").IndexOf("<|!|>"));
             
             // Inkomming Server Befehle
             functions.execute_command_from_server( returndata );

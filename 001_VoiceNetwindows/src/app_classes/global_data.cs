@@ -173,7 +173,7 @@ namespace Voice_Net_windows.app_classes
             set { tel_num_target = value; }
         }
 
-        private static string password = "password";
+        private static string password = "";
         public static string password_public
         {
             get { return password; }

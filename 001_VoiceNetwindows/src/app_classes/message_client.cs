@@ -1,7 +1,7 @@
 /*
- * Keeps one static TcpClient for the message server, which start_client connects using the address
- * and message port from global_data. send_data and get_data then use that same connection, and
- * close_client ends it.
+ * Keeps one static TcpClient for the message server, which start_client makes and connects using
+ * the address and message port from global_data. send_data and get_data then use that same
+ * connection, and close_client ends it.
  */
 using System;
 using System.Text;
@@ -22,6 +22,8 @@ namespace Voice_Net_windows.app_classes
                 string online_ip_address = global_data.online_ip_address_public;
                 int command_port = global_data.message_port_public;
 
+                // close_client disposes the socket, so going online again needs a new one.
+                clientSocket = new System.Net.Sockets.TcpClient();
                 clientSocket.Connect(online_ip_address, command_port);
             }
             catch
@@ -55,12 +57,18 @@ namespace Voice_Net_windows.app_classes
             NetworkStream serverStream = clientSocket.GetStream();
 
             byte[] inStream = new byte[100000];
-            serverStream.Read(inStream, 0, inStream.Length);
-            string returndata = System.Text.Encoding.ASCII.GetString(inStream);
+            int count = serverStream.Read(inStream, 0, inStream.Length);
+            string returndata = System.Text.Encoding.ASCII.GetString(inStream, 0, count);
+            // A message can arrive in several pieces: read on until its end marker, or until the
+            // server closes the connection, whose unfinished text is then taken as it is.
+            while (count > 0 && returndata.IndexOf("<|!|>") < 0)
+            {
+                count = serverStream.Read(inStream, 0, inStream.Length);
+                returndata = returndata + System.Text.Encoding.ASCII.GetString(inStream, 0, count);
+            }
 
-            // Keeps only the text before the first marker, which also cuts off the unused zero
-            // bytes left in the 100000-byte buffer.
-            returndata = returndata.Substring(0, returndata.IndexOf("<|!|>"));
+            // Keeps only the text before the first marker (all of it when none came).
+            returndata = returndata.Substring(0, (returndata + "<|!|>").IndexOf("<|!|>"));
 
             // Every message, even an empty one, is passed to execute_message_from_server, but only
             // non-empty messages are added to the log.

@@ -8,10 +8,12 @@ namespace Voice_Net_windows.ts3_classes
     {
         // TeamSpeak Library DLL Pfad
         const string SAMPLE_DLL_PATH = "voice_manager64.dll";
+        // Held here, so the delegates that the library calls stay alive as long as it may call them.
+        static callbacks.client_callback_struct callback_functions;
         public static void start_ts3_client_connection()
         {
             // Callback Funktionen
-            callbacks.client_callback_struct callback_functions = new callbacks.client_callback_struct();
+            callback_functions = new callbacks.client_callback_struct();
             callbacks.client_callbackrare_struct callbackrare_functions = new callbacks.client_callbackrare_struct();
 
             callback_functions.onConnectStatusChangeEvent_delegate = new callbacks.onConnectStatusChangeEvent_type(callbacks.callback.onConnectStatusChangeEvent);
@@ -76,7 +78,8 @@ namespace Voice_Net_windows.ts3_classes
                         error = ts3client_startConnection(global_data.ts3_server_handler_id_public, identity, global_data.online_ip_address_public, Convert.ToUInt32(voicePort), global_data.tel_num_public, ref defaultChannelArray, "", global_data.network_password_public);
                         if (error != public_definitions.ERROR_ok)
                         {
-                            global_data.command_and_event_log_public = global_data.command_and_event_log_public + "Error connecting to server: 0x{0:X4} " + error + "\n";
+                            ts3client_freeMemory(result_ptr);
+                            global_data.command_and_event_log_public = global_data.command_and_event_log_public + "Error connecting to server: 0x" + error.ToString("X4") + "\n";
                         }
                         else
                         {
@@ -169,10 +172,8 @@ namespace Voice_Net_windows.ts3_classes
 			System.Threading.Thread.Sleep(500);
             ushort[] res_voice_id = new ushort[100];
 		    ts3client_getClientID(global_data.ts3_server_handler_id_public, res_voice_id);
-			foreach (ushort var_voice_id in res_voice_id)
-			{
-				tmp_voice_id_string = tmp_voice_id_string + var_voice_id.ToString();
-			}
+			// The library writes the one client id into the first slot.
+			tmp_voice_id_string = res_voice_id[0].ToString();
 			return tmp_voice_id_string;
         }
 

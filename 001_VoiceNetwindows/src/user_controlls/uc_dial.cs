@@ -258,11 +258,15 @@ namespace Voice_Net_windows.user_controlls
 
         /// <summary>
         /// Stores the target before building the outgoing line, which takes the form own number,
-        /// marker, target; for example own "100" and typed "205" give "100#_CALLS_TO_#205". Nothing
-        /// checks for an empty number, so an empty target is sent as is.
+        /// marker, target; for example own "100" and typed "205" give "100#_CALLS_TO_#205". With no
+        /// number typed nothing is called.
         /// </summary>
         private void button_green_call_Click(object sender, EventArgs e)
         {
+            if (to_call_num == "")
+            {
+                return;
+            }
             optival_data.refesh_call_form_public = true;
             global_data.tel_num_target_public = to_call_num;
             functions.write_in_outcomming_cache(global_data.tel_num_public+ "#_CALLS_TO_#" + global_data.tel_num_target_public);

@@ -73,10 +73,10 @@ namespace Voice_Net_windows.user_controlls
 
             //when favorites are in use
             app_classes.optival_data.refesh_call_form_public = true;
-            // Items have the form "name / number", so the text from two characters after the first
-            // slash is the number; for "Home / 4711" the slash is at index 5 and the result starts
-            // at index 7, giving "4711".
-            string contact = listBox_contacts.Items[listBox_contacts.SelectedIndex].ToString().Substring(listBox_contacts.Items[listBox_contacts.SelectedIndex].ToString().IndexOf("/") + 2);
+            // Items have the form "name / number", so the text from two characters after the last
+            // slash is the number, even when the name holds a slash; for "Home / 4711" the slash is
+            // at index 5 and the result starts at index 7, giving "4711".
+            string contact = listBox_contacts.Items[listBox_contacts.SelectedIndex].ToString().Substring(listBox_contacts.Items[listBox_contacts.SelectedIndex].ToString().LastIndexOf("/") + 2);
             app_classes.global_data.tel_num_target_public = contact;
             // The outgoing line is the user's own number, then "#_CALLS_TO_#", then the target,
             // e.g. "1000#_CALLS_TO_#4711".
@@ -99,7 +99,7 @@ namespace Voice_Net_windows.user_controlls
             {
                 // The selected item is matched on entry[0], the number part, so the displayed name
                 // plays no part in the match.
-                if (entry[0] == listBox_contacts.Items[listBox_contacts.SelectedIndex].ToString().Substring(listBox_contacts.Items[listBox_contacts.SelectedIndex].ToString().IndexOf("/") + 2))
+                if (entry[0] == listBox_contacts.Items[listBox_contacts.SelectedIndex].ToString().Substring(listBox_contacts.Items[listBox_contacts.SelectedIndex].ToString().LastIndexOf("/") + 2))
                 {
                     contact_entry_cache[0] = entry[0];
                     contact_entry_cache[1] = entry[1];

@@ -22,7 +22,7 @@ namespace Voice_Net_windows.user_controlls
             this.pb_logo = new System.Windows.Forms.PictureBox();
             this.label_connection_info = new System.Windows.Forms.Label();
             this.rtb_tel_number = new System.Windows.Forms.RichTextBox();
-            this.rtb_password = new System.Windows.Forms.RichTextBox();
+            this.rtb_password = new System.Windows.Forms.TextBox();
             this.label_tel_num_titel = new System.Windows.Forms.Label();
             this.label_pass_titel = new System.Windows.Forms.Label();
             this.button_join = new System.Windows.Forms.Button();
@@ -73,7 +73,8 @@ namespace Voice_Net_windows.user_controlls
             this.rtb_password.Name = "rtb_password";
             this.rtb_password.Size = new System.Drawing.Size(271, 50);
             this.rtb_password.TabIndex = 9;
-            this.rtb_password.Text = "password";
+            this.rtb_password.Text = "";
+            this.rtb_password.UseSystemPasswordChar = true;
             // 
             // label_tel_num_titel
             // 
@@ -173,7 +174,7 @@ namespace Voice_Net_windows.user_controlls
         private System.Windows.Forms.PictureBox pb_logo;
         private System.Windows.Forms.Label label_connection_info;
         private System.Windows.Forms.RichTextBox rtb_tel_number;
-        private System.Windows.Forms.RichTextBox rtb_password;
+        private System.Windows.Forms.TextBox rtb_password;
         private System.Windows.Forms.Label label_tel_num_titel;
         private System.Windows.Forms.Label label_pass_titel;
         private System.Windows.Forms.Button button_join;

@@ -189,7 +189,7 @@ namespace Voice_Net_windows.user_controlls
                     }
                     if (ln.Contains(optival_data.active_message_id_public))
                     {
-                        rtb_protokoll.Select(ln.ToUpper().IndexOf(optival_data.active_message_id_public) + ind, ln.Length - ln.ToUpper().IndexOf(optival_data.active_message_id_public));
+                        rtb_protokoll.Select(ln.IndexOf(optival_data.active_message_id_public) + ind, ln.Length - ln.IndexOf(optival_data.active_message_id_public));
                         set_color_by_id(optival_data.message_color_02_public);
                         previous_color = optival_data.message_color_02_public;
                     }
