@@ -1,7 +1,9 @@
 using System;
 using System.ComponentModel;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Installer_MitaTra.app_data;
 using Installer_MitaTra.UC;
@@ -106,6 +108,42 @@ namespace VoiceNet.Tests
                 Assert.Equal(3, global_data.active_user_control_public);
                 Assert.True(File.Exists(Path.Combine(client, "Fox_Talk_Client_x64.exe")));
             }
+        }
+
+        /// <summary>Holds what the worker posts back at its end, as a UI thread that is still busy would.</summary>
+        private class held_back : SynchronizationContext
+        {
+            public readonly List<Action> posted = new List<Action>();
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                posted.Add(() => callback(state));
+            }
+        }
+
+        [Fact]
+        public void a_folder_chosen_while_the_installation_runs_leaves_path_and_button_alone()
+        {
+            global_data.accept_agb_public = true;
+            string path = global_data.steam_installed_path_public = Path.Combine(folder, "install");
+            var context = new held_back();
+            using (var screen = new uc_installation())
+            using (var answer_ok = new System.Windows.Forms.Timer { Interval = 1, Enabled = true })
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+                call(screen, "button_install_Click");
+                var worker = field<BackgroundWorker>(screen, "backgroundWorker_installation");
+                answer_ok.Tick += (s, e) => { if (Application.OpenForms.Count > 0) Application.OpenForms[0].DialogResult = DialogResult.OK; };
+                call(screen, "button_slect_path_Click");
+                Assert.True(worker.IsBusy);
+                Assert.False(field<Button>(screen, "button_install").Enabled);
+                Assert.Equal(path, global_data.steam_installed_path_public);
+
+                wait(() => context.posted.Count > 0);
+                context.posted[0]();
+                Assert.False(worker.IsBusy);
+            }
+            SynchronizationContext.SetSynchronizationContext(null);
         }
 
         [Fact]

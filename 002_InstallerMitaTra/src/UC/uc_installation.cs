@@ -303,8 +303,9 @@ namespace Installer_MitaTra.UC
 
             DialogResult result = folder.ShowDialog(this);
 
-            // Cancel keeps any earlier path and leaves the install button as it was.
-            if (result == DialogResult.OK)
+            // Cancel keeps any earlier path and leaves the install button as it was; so does a
+            // folder chosen while the installation runs, whose worker reads the path.
+            if (result == DialogResult.OK && !backgroundWorker_installation.IsBusy)
             {
                 //Set StemPath
                 global_data.steam_installed_path_public = folder.SelectedPath;

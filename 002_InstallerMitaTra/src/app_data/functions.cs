@@ -87,7 +87,7 @@ namespace Installer_MitaTra.app_data
             //create portable
             if (file_id == 100)
             {
-                File.Create(global_data.steam_installed_path_public + @"\Fox-Talk\portable.mode");
+                File.Create(global_data.steam_installed_path_public + @"\Fox-Talk\portable.mode").Close();
             }
 
         }
