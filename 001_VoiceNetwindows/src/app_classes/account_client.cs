@@ -45,19 +45,9 @@ namespace Voice_Net_windows.app_classes
         {
             NetworkStream serverStream = clientSocket.GetStream();
 
-            byte[] inStream = new byte[100000];
-            int count = serverStream.Read(inStream, 0, inStream.Length);
-            string returndata = System.Text.Encoding.ASCII.GetString(inStream, 0, count);
-            // A message can arrive in several pieces: read on until its end marker, or until the
-            // server closes the connection, whose unfinished text is then taken as it is.
-            while (count > 0 && returndata.IndexOf("<|!|>") < 0)
-            {
-                count = serverStream.Read(inStream, 0, inStream.Length);
-                returndata = returndata + System.Text.Encoding.ASCII.GetString(inStream, 0, count);
-            }
             string result = "";
 
-            result = returndata.Substring(0, (returndata + "<|!|>").IndexOf("<|!|>"));
+            result = functions.read_server_answer(serverStream);
             if (result != "")
             {
                 if (result == "11111")

@@ -12,6 +12,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Management;
@@ -317,6 +318,27 @@ namespace Voice_Net_windows.app_classes
             // The last slot is cleared by hand because nothing moves into it, which keeps the
             // free-slot search in the write method working.
             global_data.online_server_message_cache_outcomming_public[29] = "";
+        }
+
+        //**** read one answer of a server ****
+        /// <summary>
+        /// Returns the text of one answer before its end marker. An answer can arrive in several
+        /// pieces, so reading goes on until the marker has come, or until the server closes the
+        /// connection, whose unfinished text is then returned as it is.
+        /// </summary>
+        public static string read_server_answer(NetworkStream serverStream)
+        {
+            byte[] inStream = new byte[100000];
+            string returndata = "";
+            int count;
+            do
+            {
+                count = serverStream.Read(inStream, 0, inStream.Length);
+                returndata = returndata + System.Text.Encoding.ASCII.GetString(inStream, 0, count);
+            }
+            while (count > 0 && returndata.IndexOf("<|!|>") < 0);
+
+            return returndata.Substring(0, (returndata + "<|!|>").IndexOf("<|!|>"));
         }
 
         //**** save command to outgoing cache ****

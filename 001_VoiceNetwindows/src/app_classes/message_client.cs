@@ -56,19 +56,7 @@ namespace Voice_Net_windows.app_classes
         {
             NetworkStream serverStream = clientSocket.GetStream();
 
-            byte[] inStream = new byte[100000];
-            int count = serverStream.Read(inStream, 0, inStream.Length);
-            string returndata = System.Text.Encoding.ASCII.GetString(inStream, 0, count);
-            // A message can arrive in several pieces: read on until its end marker, or until the
-            // server closes the connection, whose unfinished text is then taken as it is.
-            while (count > 0 && returndata.IndexOf("<|!|>") < 0)
-            {
-                count = serverStream.Read(inStream, 0, inStream.Length);
-                returndata = returndata + System.Text.Encoding.ASCII.GetString(inStream, 0, count);
-            }
-
-            // Keeps only the text before the first marker (all of it when none came).
-            returndata = returndata.Substring(0, (returndata + "<|!|>").IndexOf("<|!|>"));
+            string returndata = functions.read_server_answer(serverStream);
 
             // Every message, even an empty one, is passed to execute_message_from_server, but only
             // non-empty messages are added to the log.
