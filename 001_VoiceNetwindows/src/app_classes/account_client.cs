@@ -16,13 +16,9 @@ namespace Voice_Net_windows.app_classes
         {
             try
             {
-                string tmp_ip_address = global_data.online_ip_address_public;
-
-                int tmp_port = global_data.login_port_public;
-
                 // get_data closes the socket after each answer, so every login attempt needs a new one.
                 clientSocket = new TcpClient();
-                clientSocket.Connect(tmp_ip_address, tmp_port);
+                clientSocket.Connect(global_data.online_ip_address_public, global_data.login_port_public);
             }
             catch
             {
@@ -45,9 +41,7 @@ namespace Voice_Net_windows.app_classes
         {
             NetworkStream serverStream = clientSocket.GetStream();
 
-            string result = "";
-
-            result = functions.read_server_answer(serverStream);
+            string result = functions.read_server_answer(serverStream);
             if (result != "")
             {
                 if (result == "11111")

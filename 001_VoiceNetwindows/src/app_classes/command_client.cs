@@ -15,13 +15,9 @@ namespace Voice_Net_windows.app_classes
         {
             try
             {
-                string tmp_ip_address = global_data.online_ip_address_public;
-
-                int tmp_port = global_data.command_port_public;
-
                 // close_client disposes the socket, so going online again needs a new one.
                 clientSocket = new TcpClient();
-                clientSocket.Connect(tmp_ip_address, tmp_port);
+                clientSocket.Connect(global_data.online_ip_address_public, global_data.command_port_public);
             }
             catch
             {

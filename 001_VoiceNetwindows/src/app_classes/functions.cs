@@ -124,7 +124,7 @@ namespace Voice_Net_windows.app_classes
                         text_data.WriteLine("./o_conf.data", 2, global_data.voice_port_public.ToString(), true);
                         text_data.WriteLine("./o_conf.data", 3, global_data.command_port_public.ToString(), true);
                         text_data.WriteLine("./o_conf.data", 4, global_data.login_port_public.ToString(), true);
-                        text_data.WriteLine("./o_conf.data", 5, global_data.network_password_public.ToString(), true);
+                        text_data.WriteLine("./o_conf.data", 5, global_data.network_password_public, true);
                         text_data.WriteLine("./o_conf.data", 6, global_data.message_port_public.ToString(), true);
                     }
                 }
@@ -142,7 +142,7 @@ namespace Voice_Net_windows.app_classes
                     text_data.WriteLine("./o_conf.data", 2, global_data.voice_port_public.ToString(), true);
                     text_data.WriteLine("./o_conf.data", 3, global_data.command_port_public.ToString(), true);
                     text_data.WriteLine("./o_conf.data", 4, global_data.login_port_public.ToString(), true);
-                    text_data.WriteLine("./o_conf.data", 5, global_data.network_password_public.ToString(), true);
+                    text_data.WriteLine("./o_conf.data", 5, global_data.network_password_public, true);
                     text_data.WriteLine("./o_conf.data", 6, global_data.message_port_public.ToString(), true);
                 }
             }

@@ -19,12 +19,9 @@ namespace Voice_Net_windows.app_classes
         {
             try
             {
-                string online_ip_address = global_data.online_ip_address_public;
-                int command_port = global_data.message_port_public;
-
                 // close_client disposes the socket, so going online again needs a new one.
                 clientSocket = new System.Net.Sockets.TcpClient();
-                clientSocket.Connect(online_ip_address, command_port);
+                clientSocket.Connect(global_data.online_ip_address_public, global_data.message_port_public);
             }
             catch
             {

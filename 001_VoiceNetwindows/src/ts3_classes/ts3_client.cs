@@ -7,7 +7,7 @@ namespace Voice_Net_windows.ts3_classes
     internal class ts3_client
     {
         // TeamSpeak Library DLL Pfad
-        const string SAMPLE_DLL_PATH = "voice_manager64.dll";
+        const string VOICE_LIBRARY_DLL_PATH = "voice_manager64.dll";
         // Held here, so the delegates that the library calls stay alive as long as it may call them.
         static callbacks.client_callback_struct callback_functions;
         public static void start_ts3_client_connection()
@@ -74,8 +74,7 @@ namespace Voice_Net_windows.ts3_classes
                         string identity = Marshal.PtrToStringAnsi(result_ptr);
 
                         string defaultChannelArray = "";
-                        int voicePort = Convert.ToInt32(global_data.voice_port_public);
-                        error = ts3client_startConnection(global_data.ts3_server_handler_id_public, identity, global_data.online_ip_address_public, Convert.ToUInt32(voicePort), global_data.tel_num_public, ref defaultChannelArray, "", global_data.network_password_public);
+                        error = ts3client_startConnection(global_data.ts3_server_handler_id_public, identity, global_data.online_ip_address_public, Convert.ToUInt32(global_data.voice_port_public), global_data.tel_num_public, ref defaultChannelArray, "", global_data.network_password_public);
                         if (error != public_definitions.ERROR_ok)
                         {
                             ts3client_freeMemory(result_ptr);
@@ -117,11 +116,9 @@ namespace Voice_Net_windows.ts3_classes
 
                                 global_data.command_and_event_log_public = global_data.command_and_event_log_public + "\n--- Fox-Talk Connections is Successfully created ---\n";
 
-                                bool status_is_active = global_data.activate_network_communication_public;
-                                while (status_is_active)
+                                while (global_data.activate_network_communication_public)
                                 {
                                     System.Threading.Thread.Sleep(100);
-                                    status_is_active = global_data.activate_network_communication_public;
                                 }
 
                                 error = ts3client_stopConnection(global_data.ts3_server_handler_id_public, "leaving");
@@ -168,69 +165,67 @@ namespace Voice_Net_windows.ts3_classes
 		
         public static string get_online_voice_id()
         {
-            string tmp_voice_id_string = "";
 			System.Threading.Thread.Sleep(500);
             ushort[] res_voice_id = new ushort[100];
 		    ts3client_getClientID(global_data.ts3_server_handler_id_public, res_voice_id);
 			// The library writes the one client id into the first slot.
-			tmp_voice_id_string = res_voice_id[0].ToString();
-			return tmp_voice_id_string;
+			return res_voice_id[0].ToString();
         }
 
 
         // Teamspeak DLL-Import Funktionen
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_initClientLib(ref callbacks.client_callback_struct arg0, ref callbacks.client_callbackrare_struct arg1, Voice_Net_windows.ts3_classes.public_definitions.LogTypes arg2, [MarshalAs(UnmanagedType.LPStr)] string arg3, [MarshalAs(UnmanagedType.LPStr)] string arg4);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_getClientLibVersion(out IntPtr arg0);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_freeMemory(IntPtr arg0);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_spawnNewServerConnectionHandler(int port, out UInt64 arg0);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_openCaptureDevice(UInt64 arg0, [MarshalAs(UnmanagedType.LPStr)] string arg1, [MarshalAs(UnmanagedType.LPStr)] string arg2);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_openPlaybackDevice(UInt64 arg0, [MarshalAs(UnmanagedType.LPStr)] string arg1, [MarshalAs(UnmanagedType.LPStr)] string arg2);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_createIdentity(out IntPtr arg0);
 
-        [DllImport(SAMPLE_DLL_PATH, CharSet = CharSet.Ansi)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH, CharSet = CharSet.Ansi)]
         public static extern uint ts3client_startConnection(UInt64 arg0, string identity, [MarshalAs(UnmanagedType.LPStr)] string ip, uint port, string nick, ref string defaultchannelarray, string defaultchannelpassword, string serverpassword);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_stopConnection(UInt64 arg0, [MarshalAs(UnmanagedType.LPStr)] string arg1);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_destroyServerConnectionHandler(UInt64 arg0);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_destroyClientLib();
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_getChannelVariableAsString(UInt64 arg0, UInt64 arg1, Voice_Net_windows.ts3_classes.public_definitions.ChannelProperties arg2, out IntPtr arg3);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_getErrorMessage(uint arg0, IntPtr arg1);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_getClientVariableAsString(UInt64 arg0, UInt16 arg1, Voice_Net_windows.ts3_classes.public_definitions.ClientProperties arg2, out IntPtr arg3);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_setClientSelfVariableAsInt(UInt64 serverConnectionHandlerID, Voice_Net_windows.ts3_classes.public_definitions.ClientProperties flag, int value);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_setClientSelfVariableAsString(UInt64 serverConnectionHandlerID, Voice_Net_windows.ts3_classes.public_definitions.ClientProperties flag, char[] value);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_flushClientSelfUpdates(UInt64 serverConnectionHandlerID, char[] return_code);
 
-        [DllImport(SAMPLE_DLL_PATH)]
+        [DllImport(VOICE_LIBRARY_DLL_PATH)]
         public static extern uint ts3client_getClientID(UInt64 serverConnectionHandlerID, UInt16[] return_code);
         
     } // Class: ts3_client

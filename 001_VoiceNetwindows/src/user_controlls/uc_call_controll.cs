@@ -108,9 +108,9 @@ namespace Voice_Net_windows.user_controlls
             {
                 app_classes.optival_data.time_counter_public++;
 
-                houer = Convert.ToInt32(app_classes.optival_data.time_counter_public) / 60 / 60;
-                minute = Convert.ToInt32(app_classes.optival_data.time_counter_public) / 60 % 60;
-                secound = Convert.ToInt32(app_classes.optival_data.time_counter_public) - ((houer * 60 * 60) + (minute * 60));
+                houer = app_classes.optival_data.time_counter_public / 60 / 60;
+                minute = app_classes.optival_data.time_counter_public / 60 % 60;
+                secound = app_classes.optival_data.time_counter_public - ((houer * 60 * 60) + (minute * 60));
 
                 label_calling_titel.Text = "CALL-Time: " + houer + " h " + minute.ToString() + " min " + secound.ToString() + " s";
                 label_calling_number_value.Text = app_classes.global_data.tel_num_target_public;

@@ -59,12 +59,12 @@ namespace Voice_Net_windows.user_controlls
 
             app_classes.optival_data.refesh_call_form_public = true;
 
-            string[] temp_string_1 = app_classes.global_data.contact_data_public[listBox_contacts.SelectedIndex];
+            string[] selected_contact = app_classes.global_data.contact_data_public[listBox_contacts.SelectedIndex];
 
-            app_classes.global_data.tel_num_target_public = temp_string_1[0];
+            app_classes.global_data.tel_num_target_public = selected_contact[0];
             app_classes.functions.write_in_outcomming_cache(app_classes.global_data.tel_num_public + "#_CALLS_TO_#" + app_classes.global_data.tel_num_target_public);
             app_classes.optival_data.active_user_control_public = 2;
-            app_classes.global_data.call_chronic_cache_public.Add("Calling: " + temp_string_1[0]);
+            app_classes.global_data.call_chronic_cache_public.Add("Calling: " + selected_contact[0]);
             app_classes.optival_data.start_beeb_sound_public = true;
         }
 
@@ -103,8 +103,8 @@ namespace Voice_Net_windows.user_controlls
             {
                 return;
             }
-            string[] temp_string_1 = app_classes.global_data.contact_data_public[listBox_contacts.SelectedIndex];
-            app_classes.optival_data.active_message_id_public = temp_string_1[0];
+            string[] selected_contact = app_classes.global_data.contact_data_public[listBox_contacts.SelectedIndex];
+            app_classes.optival_data.active_message_id_public = selected_contact[0];
             app_classes.optival_data.active_user_control_public = 10;
         }
 
