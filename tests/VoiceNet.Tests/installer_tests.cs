@@ -61,7 +61,7 @@ namespace VoiceNet.Tests
         public void worker_writes_every_file_and_the_desktop_shortcut()
         {
             global_data.accept_agb_public = true;
-            global_data.steam_installed_path_public = Path.Combine(folder, "install");
+            global_data.install_path_public = Path.Combine(folder, "install");
             using (var screen = new uc_installation())
             {
                 run_worker(screen);
@@ -78,8 +78,8 @@ namespace VoiceNet.Tests
                 Assert.Equal(4, Directory.GetFiles(Path.Combine(client, "soundbackends")).Length);
                 Assert.Equal(3, Directory.GetFiles(Path.Combine(client, "sounds")).Length);
                 Assert.True(Directory.Exists(Path.Combine(client, "SMS_ARCHIV")));
-                Assert.Contains("TargetPath=" + global_data.steam_installed_path_public + "\\Fox-Talk\\Fox_Talk_Client_x64.exe", shortcut());
-                Assert.Contains("IconLocation=" + global_data.steam_installed_path_public + "\\Fox-Talk\\fox_talk_icon.ico", shortcut());
+                Assert.Contains("TargetPath=" + global_data.install_path_public + "\\Fox-Talk\\Fox_Talk_Client_x64.exe", shortcut());
+                Assert.Contains("IconLocation=" + global_data.install_path_public + "\\Fox-Talk\\fox_talk_icon.ico", shortcut());
 
                 call(screen, "timer_current_state_Tick");
                 Assert.Equal(3, global_data.active_user_control_public);
@@ -91,7 +91,7 @@ namespace VoiceNet.Tests
         {
             global_data.accept_agb_public = true;
             File.WriteAllText("no_folder", "");
-            global_data.steam_installed_path_public = Path.Combine(folder, "no_folder");
+            global_data.install_path_public = Path.Combine(folder, "no_folder");
             using (var screen = new uc_installation())
             {
                 install_and_wait(screen);
@@ -103,7 +103,7 @@ namespace VoiceNet.Tests
                 Assert.Contains("ERROR: App-Folder creation failed!", field<RichTextBox>(screen, "richTextBox_log").Text);
                 Assert.Contains("ERROR: The Installation has failed", field<RichTextBox>(screen, "richTextBox_log").Text);
 
-                global_data.steam_installed_path_public = Path.Combine(folder, "install");
+                global_data.install_path_public = Path.Combine(folder, "install");
                 install_and_wait(screen);
                 Assert.Equal(3, global_data.active_user_control_public);
                 Assert.True(File.Exists(Path.Combine(client, "Fox_Talk_Client_x64.exe")));
@@ -125,7 +125,7 @@ namespace VoiceNet.Tests
         public void a_folder_chosen_while_the_installation_runs_leaves_path_and_button_alone()
         {
             global_data.accept_agb_public = true;
-            string path = global_data.steam_installed_path_public = Path.Combine(folder, "install");
+            string path = global_data.install_path_public = Path.Combine(folder, "install");
             var context = new held_back();
             using (var screen = new uc_installation())
             using (var answer_ok = new System.Windows.Forms.Timer { Interval = 1, Enabled = true })
@@ -137,7 +137,7 @@ namespace VoiceNet.Tests
                 call(screen, "button_slect_path_Click");
                 Assert.True(worker.IsBusy);
                 Assert.False(field<Button>(screen, "button_install").Enabled);
-                Assert.Equal(path, global_data.steam_installed_path_public);
+                Assert.Equal(path, global_data.install_path_public);
 
                 wait(() => context.posted.Count > 0);
                 context.posted[0]();
@@ -156,7 +156,7 @@ namespace VoiceNet.Tests
             }
 
             Environment.SetEnvironmentVariable("PROCESSOR_ARCHITECTURE", "x86");
-            global_data.steam_installed_path_public = Path.Combine(folder, "install");
+            global_data.install_path_public = Path.Combine(folder, "install");
             using (var screen = new uc_installation())
             {
                 var x64 = field<CheckBox>(screen, "checkBox_mitatra");

@@ -134,7 +134,7 @@ namespace Installer_MitaTra.UC
             {
                 // CreateDirectory succeeds if the folder already exists, so a retry over a partial
                 // install passes this step.
-                Directory.CreateDirectory(global_data.steam_installed_path_public + "\\Fox-Talk");
+                Directory.CreateDirectory(global_data.install_path_public + "\\Fox-Talk");
                 global_data.active_work_protocoll_public += "\nApp-Folder created.";
             }
             catch
@@ -147,7 +147,7 @@ namespace Installer_MitaTra.UC
             try
             {
                 // These subfolders must exist before ids 7 to 13 write into them.
-                Directory.CreateDirectory(global_data.steam_installed_path_public + "\\Fox-Talk\\soundbackends");
+                Directory.CreateDirectory(global_data.install_path_public + "\\Fox-Talk\\soundbackends");
                 global_data.active_work_protocoll_public += "\nSys-File-Folder created";
             }
             catch
@@ -159,7 +159,7 @@ namespace Installer_MitaTra.UC
             //Create Sound-Dir
             try
             {
-                Directory.CreateDirectory(global_data.steam_installed_path_public + "\\Fox-Talk\\sounds");
+                Directory.CreateDirectory(global_data.install_path_public + "\\Fox-Talk\\sounds");
                 global_data.active_work_protocoll_public += "\nSound-File-Folder created";
             }
             catch
@@ -171,7 +171,7 @@ namespace Installer_MitaTra.UC
             //Create SMS-Dir
             try
             {
-                Directory.CreateDirectory(global_data.steam_installed_path_public + "\\Fox-Talk\\SMS_ARCHIV");
+                Directory.CreateDirectory(global_data.install_path_public + "\\Fox-Talk\\SMS_ARCHIV");
                 global_data.active_work_protocoll_public += "\nSMS-File-Folder created";
             }
             catch
@@ -253,7 +253,7 @@ namespace Installer_MitaTra.UC
                     string desktopPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
                     WshShell wsh = new WshShellClass();
                     IWshShortcut shortcut = (IWshShortcut)wsh.CreateShortcut(desktopPath + "\\Fox-Talk.lnk");
-                    shortcut.IconLocation = global_data.steam_installed_path_public + "\\Fox-Talk\\fox_talk_icon.ico";
+                    shortcut.IconLocation = global_data.install_path_public + "\\Fox-Talk\\fox_talk_icon.ico";
 
                     // Detection runs again because the shortcut target depends on it as well as on
                     // the checkbox flags.
@@ -264,7 +264,7 @@ namespace Installer_MitaTra.UC
                     // a failure.
                     if (global_data.system_is_x64_public == true && global_data.install_mitatra_public == true)
                     {
-                        shortcut.TargetPath = global_data.steam_installed_path_public + "\\Fox-Talk\\Fox_Talk_Client_x64.exe";
+                        shortcut.TargetPath = global_data.install_path_public + "\\Fox-Talk\\Fox_Talk_Client_x64.exe";
                         shortcut.Save();
                         global_data.active_work_protocoll_public += "\nShortcut created.";
                     }
@@ -272,7 +272,7 @@ namespace Installer_MitaTra.UC
                     {
                         if (global_data.install_cmd_client_public == true)
                         {
-                            shortcut.TargetPath = global_data.steam_installed_path_public + "\\Fox-Talk\\Fox_Talk_Client_x86.exe";
+                            shortcut.TargetPath = global_data.install_path_public + "\\Fox-Talk\\Fox_Talk_Client_x86.exe";
                             shortcut.Save();
                             global_data.active_work_protocoll_public += "\nShortcut created.";
                         }
@@ -307,12 +307,12 @@ namespace Installer_MitaTra.UC
             // folder chosen while the installation runs, whose worker reads the path.
             if (result == DialogResult.OK && !backgroundWorker_installation.IsBusy)
             {
-                //Set StemPath
-                global_data.steam_installed_path_public = folder.SelectedPath;
+                //Set install path
+                global_data.install_path_public = folder.SelectedPath;
 
                 button_install.Enabled = true;
 
-                textBox1.Text = global_data.steam_installed_path_public;
+                textBox1.Text = global_data.install_path_public;
 
             }
 
@@ -322,7 +322,7 @@ namespace Installer_MitaTra.UC
         private void button_install_Click(object sender, EventArgs e)
         {
             // The worker builds every path from this value, so no run starts without one.
-            if (global_data.steam_installed_path_public == "")
+            if (global_data.install_path_public == "")
             {
                 MessageBox.Show("You can't start the installation without a Installation-Path.");
             }

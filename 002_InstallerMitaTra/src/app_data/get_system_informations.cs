@@ -14,12 +14,12 @@ namespace Installer_MitaTra.app_data
         public static void get_CPU_informations()
         {
 
-            string test = "";
+            string cpu_captions = "";
             ManagementObjectSearcher mgmtObjSrch = new ManagementObjectSearcher("SELECT * FROM Win32_processor");
             ManagementObjectCollection mgmtObjCollection = mgmtObjSrch.Get();
             foreach (ManagementObject item in mgmtObjCollection)
             {
-                test = test + item["caption"].ToString();
+                cpu_captions = cpu_captions + item["caption"].ToString();
             
             }
         
@@ -59,8 +59,7 @@ namespace Installer_MitaTra.app_data
         public static void get_cpu_core_number()
         {
             // Counts logical processors, so a 4-core CPU with two threads per core gives 8.
-            int cpuCount = Environment.ProcessorCount;
-            global_data.system_core_number_public = cpuCount;
+            global_data.system_core_number_public = Environment.ProcessorCount;
         }
 
         /// <summary>
@@ -129,11 +128,11 @@ namespace Installer_MitaTra.app_data
 
                 s = s + "\r\n----------------------";
                 s = s + "\r\nFestplattenType: " + drive.DriveType.ToString();
-                s = s + "\r\nName: " + drive.Name.ToString();
+                s = s + "\r\nName: " + drive.Name;
                 if (drive.IsReady == true)
                 {
-                    s = s + "\r\nBezeichnung: " + drive.VolumeLabel.ToString();
-                    s = s + "\r\nFormat: " + drive.DriveFormat.ToString();
+                    s = s + "\r\nBezeichnung: " + drive.VolumeLabel;
+                    s = s + "\r\nFormat: " + drive.DriveFormat;
                     s = s + "\r\nKapazität: " + drive.TotalSize.ToString();
                     s = s + "\r\nFreier Speicher: " + drive.AvailableFreeSpace.ToString();
                     s = s + "\r\nStammverzeichnis: " + drive.RootDirectory.ToString();
@@ -148,15 +147,15 @@ namespace Installer_MitaTra.app_data
         public static void get_os_Informations()
         {
 
-            string test = "";
+            string os_version = "";
             ManagementObjectSearcher mgmtObjSrch = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem");
             ManagementObjectCollection mgmtObjCollection = mgmtObjSrch.Get();
             foreach (ManagementObject item in mgmtObjCollection)
             {
-                test = item["version"].ToString();
+                os_version = item["version"].ToString();
 
             }
-            global_data.system_os_vers_public = test;
+            global_data.system_os_vers_public = os_version;
         }
 
         /// <summary>

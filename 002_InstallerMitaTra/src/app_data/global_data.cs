@@ -24,11 +24,11 @@ namespace Installer_MitaTra.app_data
             set { load_screen = value; }
         }
 
-        static private string steam_installed_path = "";
-        static public string steam_installed_path_public
+        static private string install_path = "";
+        static public string install_path_public
         {
-            get { return steam_installed_path; }
-            set { steam_installed_path = value; }
+            get { return install_path; }
+            set { install_path = value; }
         }
 
         static private bool everything_is_ready = false;
