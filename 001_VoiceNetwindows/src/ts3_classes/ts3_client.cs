@@ -75,16 +75,14 @@ namespace Voice_Net_windows.ts3_classes
 
                         string defaultChannelArray = "";
                         error = ts3client_startConnection(global_data.ts3_server_handler_id_public, identity, global_data.online_ip_address_public, Convert.ToUInt32(global_data.voice_port_public), global_data.tel_num_public, ref defaultChannelArray, "", global_data.network_password_public);
+                        // Clean up, whether the connection started or not
+                        ts3client_freeMemory( result_ptr );
                         if (error != public_definitions.ERROR_ok)
                         {
-                            ts3client_freeMemory(result_ptr);
                             global_data.command_and_event_log_public = global_data.command_and_event_log_public + "Error connecting to server: 0x" + error.ToString("X4") + "\n";
                         }
                         else
                         {
-                            // Clean up
-                            ts3client_freeMemory( result_ptr );
-
                             global_data.command_and_event_log_public = global_data.command_and_event_log_public + "Client lib initialized and running\n";
 
                             IntPtr versionPtr = IntPtr.Zero;
